@@ -4,7 +4,6 @@ using System.Data;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using Krystalware.UploadHelper;
 
 namespace hoverCraft
 {
@@ -37,7 +36,7 @@ namespace hoverCraft
             // The project row is located by name first, so OpenProject and FinishEditing work on
             // the project being deleted rather than whatever row the binding source last pointed
             // to.
-            this.ProjectBindingSource.Position = this.ProjectBindingSource.Find("PROJECTNAME", this.projectName);
+            this.ProjectBindingSource.Position = this.ProjectBindingSource.Find("projName", this.projectName);
             OpenProject();
             this.FinishEditing(sender, e);
 
@@ -66,9 +65,9 @@ namespace hoverCraft
                         // Deletes walk the list from the end down, because a deleted row can drop
                         // out of the binding list and shift the indexes above it; going upward
                         // would skip rows.
-                        for (int j = this.tblHotSpotsBindingSource.List.Count - 1; j >= 0; j--)
+                        for (int j = this.HotSpotsBindingSource.List.Count - 1; j >= 0; j--)
                         {
-                            DataRowView v = (DataRowView)this.tblHotSpotsBindingSource.List[j];
+                            DataRowView v = (DataRowView)this.HotSpotsBindingSource.List[j];
                             DataRow r = v.Row;
                             r.BeginEdit();
                             r.Delete();
@@ -99,7 +98,7 @@ namespace hoverCraft
 
             // The position is found again by name, since the hot spot deletes and refreshes above
             // can move the binding source.
-            this.ProjectBindingSource.Position = this.ProjectBindingSource.Find("PROJECTNAME", this.projectName);
+            this.ProjectBindingSource.Position = this.ProjectBindingSource.Find("projName", this.projectName);
             DataRowView projView = (DataRowView)this.ProjectBindingSource.List[this.ProjectBindingSource.Position];
             projView.Row.BeginEdit();
             projView.Row.Delete();
@@ -215,17 +214,17 @@ namespace hoverCraft
             SpellPanel.BringToFront();
 
             // The same overlay shows either the About text (when sent from FontMenu) or the Help
-            // text. The sizes are scaled by dpiRatio; for example 500 × 1.25 gives 625 pixels.
+            // text. The sizes are scaled by ScreenPixelFactor; for example 500 × 1.25 gives 625 pixels.
             if (sender == FontMenu)
             {
-                this.SpellPanel.Width = (int)(500 * this.dpiRatio);
-                this.SpellPanel.Height = (int)(310 * this.dpiRatio);
+                this.SpellPanel.Width = (int)(500 * this.ScreenPixelFactor);
+                this.SpellPanel.Height = (int)(310 * this.ScreenPixelFactor);
                 NotesBox.Rtf = Properties.Resources.About_hoverCraft;
             }
             else
             {
-                this.SpellPanel.Width = (int)(682 * this.dpiRatio);
-                this.SpellPanel.Height = (int)(650 * this.dpiRatio);
+                this.SpellPanel.Width = (int)(682 * this.ScreenPixelFactor);
+                this.SpellPanel.Height = (int)(650 * this.ScreenPixelFactor);
                 NotesBox.Rtf = Properties.Resources.hoverCraft_Help;
             }
             NotesBox.Left = NotesBox.Top = 10;
@@ -346,7 +345,7 @@ namespace hoverCraft
                 this.Cursor = Cursors.WaitCursor;
                 // The folder is saved on the current project's row, found by name; the picker
                 // starts in DataDirectory.
-                this.ProjectBindingSource.Position = this.ProjectBindingSource.Find("PROJECTNAME", this.projectName);
+                this.ProjectBindingSource.Position = this.ProjectBindingSource.Find("projName", this.projectName);
                 DataRowView drv = (DataRowView)this.ProjectBindingSource.List[this.ProjectBindingSource.Position];
                 drv.BeginEdit();
                 drv["PROJECT_FOLDER"] = this.FolderPicker.SelectedPath;

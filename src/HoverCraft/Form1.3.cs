@@ -26,16 +26,16 @@ namespace hoverCraft
 
             if (ActiveIndex == DefaultSelection)
             {
-                ColorLabel.Enabled = true;
+                CloseLabel.Enabled = true;
             }
             else
             {
-                ColorLabel.Enabled = false;
+                CloseLabel.Enabled = false;
             }
 
             // The colour hint is shown exactly when the colour label is enabled, which happens
             // only while ActiveIndex equals DefaultSelection.
-            ColorHintLabel.Visible = ColorLabel.Enabled;
+            ColorHintLabel.Visible = CloseLabel.Enabled;
         }
 
         void LoadProjects()
@@ -95,13 +95,13 @@ namespace hoverCraft
                 return;
             }
 
-            int index = tblHotSpotsBS.Find("ID", HSP.ID);
+            int index = HotSpotsBindingSource.Find("ID", HSP.ID);
             if (index != -1)
             {
                 // show the wait cursor
                 this.Cursor = Cursors.WaitCursor;
 
-                DataRowView drv = (DataRowView)tblHotSpotsBS.List[index];
+                DataRowView drv = (DataRowView)HotSpotsBindingSource.List[index];
                 DataRow dr = drv.Row;
 
                 // Delete only marks the row. The adapter Update below sends the DELETE to SQLite.
@@ -141,7 +141,7 @@ namespace hoverCraft
 
                 // These two senders recolour only the selected hotspot. Any other sender changes
                 // the default colour and every hotspot on the canvas.
-                if (sender == InsertButton || sender == ColorLabel)
+                if (sender == InsertButton || sender == CloseLabel)
                 {
                     if (SelectedControl == null) { return;}
                     HS_Panel HSP = SelectedControl as HS_Panel;
@@ -181,7 +181,7 @@ namespace hoverCraft
             }
             // The save row is located again by project name, so the save goes to the open project
             // even if the list selection has moved.
-            ProjectBindingSource.Position = ProjectBindingSource.Find("prj_name", projectName);
+            ProjectBindingSource.Position = ProjectBindingSource.Find("projName", projectName);
             DataRowView drv = (DataRowView)ProjectBindingSource.List[ProjectBindingSource.Position];
             drv.BeginEdit();
 
@@ -265,13 +265,13 @@ namespace hoverCraft
                     }
                     else // else find the right hotspot.Id item and update changes.
                     {
-                        int index = tblHotSpotsBS.Find("ID", HSP.ID);
+                        int index = HotSpotsBindingSource.Find("ID", HSP.ID);
                         if (index != -1)
                         {
                             // Existing hotspots are written only when flagged as changed.
                             if (HSP.NeedsSaving)
                             {
-                                DataRowView drv2 = (DataRowView)tblHotSpotsBS.List[index];
+                                DataRowView drv2 = (DataRowView)HotSpotsBindingSource.List[index];
                                 DataRow dr = drv2.Row;
 
                                 // EndEdit closes any edit left open on this row before a new one
@@ -379,7 +379,7 @@ This tab/app will auto-close shortly.";
 
             DataRowView drv = (DataRowView)ProjectBindingSource.List[ProjectBindingSource.Position];
 
-            projectName = drv["prj_name"].ToString();
+            projectName = drv["projName"].ToString();
             HtmlTitleTextBox.Text = drv["prj_showhint"].ToString();
             AccountMenu.Checked = Convert.ToBoolean(drv["prj_hintswitch"]);
 
@@ -396,7 +396,7 @@ This tab/app will auto-close shortly.";
 
             // This is called directly so the dependent controls are updated even when setting
             // Checked did not change the value and so raised no event.
-            DetailsCheckBox_CheckedChanged(DetailsCheckBox, new EventArgs());
+            cbEditors_CheckedChanged(DetailsCheckBox, new EventArgs());
 
             LandscapeRadio.Checked = Convert.ToBoolean(drv["prj_showpic"]);
 
@@ -411,7 +411,7 @@ This tab/app will auto-close shortly.";
             try
             {
                 dataAdapter.Fill(HotSpotTable);
-                tblHotSpotsBS.DataSource = HotSpotTable;
+                HotSpotsBindingSource.DataSource = HotSpotTable;
             }
             catch (Exception ex)
             {
@@ -421,6 +421,8 @@ This tab/app will auto-close shortly.";
             }
             dataAdapter.Dispose();
 
+            // The hotspots of the project shown before are removed first, so none carry over.
+            restartForm(false);
             // pre-existing hotspots
             for (int x = 0; x < HotSpotTable.Rows.Count; x++)
             {

@@ -13,13 +13,13 @@ namespace hoverCraft
 {
     public partial class Form1 : System.Windows.Forms.Form
     {
-        private void btnCopyTheme_Click()
+        private void btnCopyTheme_Click(object sender, EventArgs e)
         {
             this.Refresh();
             GetThemesInZip();
             // The project row is located by its display name, so names must stay unique for this
             // lookup to hit the right row.
-            ProjectBindingSource.Position = ProjectBindingSource.Find("themeName", projectName);
+            ProjectBindingSource.Position = ProjectBindingSource.Find("projName", projectName);
             DataRowView dr = (DataRowView)ProjectBindingSource.List[ProjectBindingSource.Position];
             genericDialogForm dlg = new genericDialogForm();
             dlg.textBox1.Text = "";
@@ -42,7 +42,7 @@ namespace hoverCraft
             }
             // The duplicate check runs against the rows loaded in the binding source. It compares
             // the name after trimming and after invalid characters have been replaced.
-            int f = ProjectBindingSource.Find("themeName", newname);
+            int f = ProjectBindingSource.Find("projName", newname);
             if (f != -1)
             {
                 MessageBox.Show("That name already exists in the project zip.\nDuplicate names are not allowed.", "Nothing done");
@@ -66,10 +66,10 @@ namespace hoverCraft
 
             DataRow drNew = PagesTable.NewRow();
             drNew.BeginEdit();
-            drNew["themeName"] = newname;
+            drNew["projName"] = newname;
             drNew["masterhorizpixlstart"] = dr["masterhorizpixlstart"];
             drNew["masterhorizpixlend"] = dr["masterhorizpixlend"];
-            drNew["jpgpic"] = dr["jpgpic"];
+            drNew["master_image"] = dr["master_image"];
             drNew["hasbackgroundimage"] = dr["hasbackgroundimage"];
             drNew["scenedelaytimeinms"] = dr["scenedelaytimeinms"];
             drNew["controlsHTML"] = dr["controlsHTML"];
@@ -93,9 +93,9 @@ namespace hoverCraft
             }
 
             // The projects are reloaded and the new row is looked up again by name, so the hotspot
-            // rows below take their themeid from that reloaded row.
+            // rows below take their hs_spin_id from that reloaded row.
             LoadProjects();
-            ProjectBindingSource.Position = ProjectBindingSource.Find("themeName", newname);
+            ProjectBindingSource.Position = ProjectBindingSource.Find("projName", newname);
             dr = (DataRowView)ProjectBindingSource.List[ProjectBindingSource.Position];
 
             LoadProgress.Value = 0;
@@ -111,31 +111,31 @@ namespace hoverCraft
 
                     DataRow dri = SpinData.tblHotSpots.NewRow();
                     dri.BeginEdit();
-                    dri["themeid"] = Convert.ToInt32(dr["id"]);
-                    dri["panelleft"] = pid.Left;
-                    dri["paneltop"] = pid.Top;
-                    dri["panelwidth"] = pid.Width;
-                    dri["panelheight"] = pid.Height;
-                    dri["detailstext"] = pid.DetailsText;
+                    dri["hs_spin_id"] = Convert.ToInt32(dr["id"]);
+                    dri["hs_left"] = pid.Left;
+                    dri["hs_top"] = pid.Top;
+                    dri["hs_width"] = pid.Width;
+                    dri["hs_height"] = pid.Height;
+                    dri["hs_details"] = pid.DetailsText;
                     Color col = pid.PenClr;
-                    dri["pencolor"] = col.ToArgb();
-                    dri["DtlTop"] = pid.DtlTop;
-                    dri["DtlLeft"] = pid.DtlLeft;
-                    dri["DtlHeight"] = pid.DtlHeight;
-                    dri["DtlWidth"] = pid.DtlWidth;
-                    dri["DtlCenter"] = pid.DtlCenter;
-                    dri["DtlHover"] = pid.DtlHover;
-                    dri["DtlFixed"] = pid.DtlFixed;
-                    dri["DtlCenterScreen"] = pid.DtlCenterScreen;
-                    dri["DtlScreenRight"] = pid.DtlScreenRight;
+                    dri["hs_boxcolor"] = col.ToArgb();
+                    dri["hs_btop"] = pid.DtlTop;
+                    dri["hs_bleft"] = pid.DtlLeft;
+                    dri["hs_bheight"] = pid.DtlHeight;
+                    dri["hs_bwidth"] = pid.DtlWidth;
+                    dri["hs_boxcenter"] = pid.DtlCenter;
+                    dri["hs_boxhover"] = pid.DtlHover;
+                    dri["hs_boxfixed"] = pid.DtlFixed;
+                    dri["hs_boxcenterscreen"] = pid.DtlCenterScreen;
+                    dri["hs_boxscreenright"] = pid.DtlScreenRight;
 
 
                     // A hint equal to CurrentFileName is the grey placeholder shown in the hint
                     // box, not real text, so it is stored as empty.
                     if (pid.HintText == CurrentFileName)
-                        dri["hint"] = "";
+                        dri["hs_hint"] = "";
                     else
-                        dri["hint"] = pid.HintText;
+                        dri["hs_hint"] = pid.HintText;
 
                     dri.EndEdit();
                     SpinData.tblHotSpots.Rows.Add(dri);
@@ -193,7 +193,7 @@ namespace hoverCraft
 
                     using (System.IO.MemoryStream mss = new System.IO.MemoryStream())
                     {
-                        // Every source format is re-encoded as BMP, so jpgpic always holds BMP
+                        // Every source format is re-encoded as BMP, so master_image always holds BMP
                         // bytes whatever file type was chosen.
                         img.Save(mss, System.Drawing.Imaging.ImageFormat.Bmp);
                         myBinaryFileData = mss.ToArray();
@@ -221,12 +221,12 @@ namespace hoverCraft
             string strConnection = connSettings.ConnectionString;
             var con = new SQLiteConnection(strConnection);
             con.Open();
-            // The image replaces jpgpic on the current project's row. Its hotspots are left
+            // The image replaces master_image on the current project's row. Its hotspots are left
             // untouched, and OpenProject then reloads the project with the new background.
-            ProjectBindingSource.Position = ProjectBindingSource.Find("themeName", projectName);
+            ProjectBindingSource.Position = ProjectBindingSource.Find("projName", projectName);
             DataRowView dr = (DataRowView)ProjectBindingSource.List[ProjectBindingSource.Position];
             dr.Row.BeginEdit();
-            dr.Row["jpgpic"] = myBinaryFileData;
+            dr.Row["master_image"] = myBinaryFileData;
             dr.Row.EndEdit();
 
             try
@@ -358,12 +358,12 @@ namespace hoverCraft
 
             DataRow drNew = PagesTable.NewRow();
             drNew.BeginEdit();
-            drNew["themeName"] = s;
+            drNew["projName"] = s;
             // A new project starts with these fixed defaults and copies nothing from the project
             // that was open.
             drNew["masterhorizpixlstart"] = 0;
             drNew["masterhorizpixlend"] = 0;
-            drNew["jpgpic"] = myBinaryFileData;
+            drNew["master_image"] = myBinaryFileData;
             drNew["hasbackgroundimage"] = true;
             drNew["scenedelaytimeinms"] = false;
             drNew["controlsHTML"] = "";
@@ -394,15 +394,15 @@ namespace hoverCraft
             LoadProjects();
             // After the reload, the new project is selected by name before OpenProject, which
             // works from the current binding position.
-            ProjectBindingSource.Position = ProjectBindingSource.Find("themeName", s);
+            ProjectBindingSource.Position = ProjectBindingSource.Find("projName", s);
             OpenProject();
             fileOpen = true;
 
-            // The default size for newly placed hotspots is stored as "widthxheight", which here
-            // is "50x100".
+            // The default size for newly placed hotspots is stored as "width,height", which here
+            // is "50,100".
             int wHS = 50;
             int hHS = 100;
-            Properties.Settings.Default.NewHSsize = wHS.ToString() + "x" + hHS.ToString();
+            Properties.Settings.Default.NewHSsize = wHS.ToString() + "," + hHS.ToString();
             Properties.Settings.Default.Save();
            this.Cursor = Cursors.Default;
         }

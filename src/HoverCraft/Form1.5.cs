@@ -286,10 +286,10 @@ namespace hoverCraft
       for (int index = 2; index < this.SpinData.tblMasterProjects.Columns.Count - 1; ++index)
       {
         posn = this.ReadTokenPair(posn, sLine, ref HSName, ref HSValue);
-        // A non-empty imageFile value is decoded from base64 and loaded as an Image only to
+        // A non-empty master_image value is decoded from base64 and loaded as an Image only to
         // confirm it is a picture. The raw bytes are what get stored. If decoding or loading
         // throws, control falls through and the text itself is stored instead.
-        if ((!(HSName == "imageFile") ? 0 : (HSValue != "" ? 1 : 0)) != 0)
+        if ((!(HSName == "master_image") ? 0 : (HSValue != "" ? 1 : 0)) != 0)
         {
           try
           {
@@ -350,7 +350,7 @@ namespace hoverCraft
       genericDialogForm.Typelabel.Text = "";
       int num1 = (int) genericDialogForm.ShowDialog();
       string text = genericDialogForm.textBox1.Text.Trim();
-      text = this.RemoveInvalidFileNameChars(text);
+      text = RemoveInvalidFileNameChars(text);
       if (text.Length < 1)
       {
         int num2 = (int) MessageBox.Show("Warning...Your project name must contain at least one letter or number.", "File Name Error");
@@ -383,7 +383,7 @@ namespace hoverCraft
                 this.Cursor = Cursors.Default;
                 return;
               }
-              // The id read back here becomes projId on every hot-spot row inserted below.
+              // The id read back here becomes hs_spin_id on every hot-spot row inserted below.
               int val = this.QueryRowCount();
               if (val == -1)
                 return;
@@ -418,8 +418,8 @@ namespace hoverCraft
                   num5 = this.ReadTokenPair(num5, sLine, ref HSName1, ref HSValue);
                   DataRow row1 = this.SpinData.tblHotSpots.NewRow();
                   row1.BeginEdit();
-                  row1["projId"] = (object) val;
-                  // Column 0 is skipped and column 1 is filled from projId above. Each remaining
+                  row1["hs_spin_id"] = (object) val;
+                  // Column 0 is skipped and column 1 is filled from hs_spin_id above. Each remaining
                   // column takes one name/value pair by name, so the file's names must match the
                   // table's column names. An empty value is stored as DBNull.
                   for (int index = 2; index < this.SpinData.tblHotSpots.Columns.Count; ++index)
@@ -472,7 +472,8 @@ namespace hoverCraft
               Image fromStream = Image.FromStream((Stream) memoryStream);
               try
               {
-                fromStream.Save(path2, ImageFormat.Jpeg);
+                using (FileStream jpg = File.Create(path2))
+                  fromStream.Save((Stream) jpg, ImageFormat.Jpeg);
               }
               finally
               {

@@ -371,16 +371,16 @@ namespace hoverCraft
         private void SavePage(object sender, EventArgs e, Bitmap image)
         {
             this.Cursor = Cursors.WaitCursor;
-            // The default folder is DataDirectory\projectName. A non-blank tmppath on the project
+            // The default folder is DataDirectory\projectName. A non-blank PROJECT_FOLDER on the project
             // row replaces it.
             string outputFolder = this.DataDirectory + "\\" + this.projectName;
             // Position is set from the project name before the row is read. BuildHotspotMarkup
             // also reads the row at this position.
-            this.ProjectBindingSource.Position = this.ProjectBindingSource.Find("tmpssid", this.projectName);
+            this.ProjectBindingSource.Position = this.ProjectBindingSource.Find("projName", this.projectName);
             DataRowView dataRowView = (DataRowView)this.ProjectBindingSource.List[this.ProjectBindingSource.Position];
-            if (dataRowView["tmppath"] != DBNull.Value && dataRowView["tmppath"].ToString().Trim().Length > 0)
+            if (dataRowView["PROJECT_FOLDER"] != DBNull.Value && dataRowView["PROJECT_FOLDER"].ToString().Trim().Length > 0)
             {
-                outputFolder = dataRowView["tmppath"].ToString().Trim();
+                outputFolder = dataRowView["PROJECT_FOLDER"].ToString().Trim();
             }
             if (!Directory.Exists(outputFolder))
             {
@@ -417,8 +417,12 @@ namespace hoverCraft
             });
             string pagePath = outputFolder + "\\" + this.projectName + ".html";
             File.WriteAllText(pagePath, page);
-            image.Save(outputFolder + "\\" + this.projectName + ".jpg", ImageFormat.Jpeg);
-            string fileData = ExtBitmap.ToBase64String(image, ImageFormat.Jpeg);
+            // Saved through a file stream, so the backslash path maps the same way as the page's.
+            using (FileStream jpg = File.Create(outputFolder + "\\" + this.projectName + ".jpg"))
+            {
+                image.Save(jpg, ImageFormat.Jpeg);
+            }
+            string fileData = ImageToBase64(image, ImageFormat.Jpeg);
             string imageInput = "<input type=checkbox class=\"random\" data-src=\"";
             imageInput += fileData;
             imageInput += "\" style=\"display:none\"/> ";
@@ -465,7 +469,7 @@ namespace hoverCraft
                         using (FileStream stream = fileInfo.OpenRead())
                         using (Bitmap picture = new Bitmap(stream))
                         {
-                            fileData = ExtBitmap.ToBase64String(picture, ImageFormat.Jpeg);
+                            fileData = ImageToBase64(picture, ImageFormat.Jpeg);
                         }
                         string prefix = " data-src=\"data:image/" + source.Substring(source.Length - 3, 3) + ";base64,";
                         imageInput = prefix + fileData;

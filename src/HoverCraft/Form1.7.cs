@@ -6,9 +6,8 @@ using System.Data.SQLite;
 using System.Management;
 using System.Security.Cryptography;
 
-using Namtuk.MyCommandButtonNET;
+using Namtuk;
 using Ionic.Zip;
-using zsalesLib;
 
 
 namespace hoverCraft

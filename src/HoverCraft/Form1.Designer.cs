@@ -30,6 +30,8 @@ namespace hoverCraft
             this.SaveProjectMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.RecentSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.RecentMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.PublishMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.CreateImageMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ViewMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.FontMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.FormatBarSeparator = new System.Windows.Forms.ToolStripSeparator();
@@ -170,6 +172,7 @@ namespace hoverCraft
             this.ChooseFolderMenuItem,
             this.ViewSeparator,
             this.CloseMenuItem,
+            this.PublishMenuItem,
             this.SaveMenuItem,
             this.InsertSeparator,
             this.CutMenuItem,
@@ -181,6 +184,7 @@ namespace hoverCraft
             this.WindowSeparator,
             this.SaveAsMenuItem,
             this.SaveProjectMenuItem,
+            this.CreateImageMenuItem,
             this.RecentSeparator,
             this.RecentMenuItem});
             this.FileMenu.Name = StringTable.GetString(7978);
@@ -241,6 +245,14 @@ namespace hoverCraft
             this.CloseMenuItem.Text = StringTable.GetString(10332);
             this.CloseMenuItem.Click += new System.EventHandler(this.OnSaveClick);
             // 
+            // PublishMenuItem
+            // 
+            this.PublishMenuItem.Enabled = false;
+            this.PublishMenuItem.Name = "PublishMenuItem";
+            this.PublishMenuItem.Size = new System.Drawing.Size(270, 22);
+            this.PublishMenuItem.Text = "Write the HTML Page";
+            this.PublishMenuItem.Click += new System.EventHandler(this.PromptToSaveChanges);
+            // 
             // SaveMenuItem
             // 
             this.SaveMenuItem.Enabled = false;
@@ -260,7 +272,7 @@ namespace hoverCraft
             this.CutMenuItem.Size = new System.Drawing.Size(270, 22);
             this.CutMenuItem.Text = StringTable.GetString(10576);
             this.CutMenuItem.Visible = false;
-            this.CutMenuItem.Click += new System.EventHandler(this.OnCutClick);
+            this.CutMenuItem.Click += new System.EventHandler(this.OnCopyItemClick);
             // 
             // CutSeparator
             // 
@@ -307,7 +319,7 @@ namespace hoverCraft
             this.SaveAsMenuItem.Name = StringTable.GetString(11166);
             this.SaveAsMenuItem.Size = new System.Drawing.Size(270, 22);
             this.SaveAsMenuItem.Text = StringTable.GetString(11238);
-            this.SaveAsMenuItem.Click += new System.EventHandler(this.OnSaveAsClick);
+            this.SaveAsMenuItem.Click += new System.EventHandler(this.btnCopyTheme_Click);
             // 
             // SaveProjectMenuItem
             // 
@@ -315,6 +327,13 @@ namespace hoverCraft
             this.SaveProjectMenuItem.Size = new System.Drawing.Size(270, 22);
             this.SaveProjectMenuItem.Text = StringTable.GetString(11344);
             this.SaveProjectMenuItem.Click += new System.EventHandler(this.SaveCurrentProject);
+            // 
+            // CreateImageMenuItem
+            // 
+            this.CreateImageMenuItem.Name = "CreateImageMenuItem";
+            this.CreateImageMenuItem.Size = new System.Drawing.Size(270, 22);
+            this.CreateImageMenuItem.Text = "Text to Picture...";
+            this.CreateImageMenuItem.Click += new System.EventHandler(this.OpenCreateImage);
             // 
             // RecentSeparator
             // 
@@ -360,7 +379,7 @@ namespace hoverCraft
             this.FontMenu.Name = StringTable.GetString(11536);
             this.FontMenu.Size = new System.Drawing.Size(340, 22);
             this.FontMenu.Text = StringTable.GetString(11584);
-            this.FontMenu.Click += new System.EventHandler(this.OnViewMenuItemClick);
+            this.FontMenu.Click += new System.EventHandler(this.AboutMenuItem_Click);
             // 
             // FormatBarSeparator
             // 
@@ -372,7 +391,7 @@ namespace hoverCraft
             this.OptionsMenu.Name = StringTable.GetString(11640);
             this.OptionsMenu.Size = new System.Drawing.Size(340, 22);
             this.OptionsMenu.Text = StringTable.GetString(11688);
-            this.OptionsMenu.Click += new System.EventHandler(this.OnViewMenuItemClick);
+            this.OptionsMenu.Click += new System.EventHandler(this.AboutMenuItem_Click);
             // 
             // AccountSeparator
             // 
@@ -670,7 +689,7 @@ namespace hoverCraft
             this.HintLabel.TabIndex = 101;
             this.HintLabel.Text = StringTable.GetString(14324);
             this.HintTooltip.SetToolTip(this.HintLabel, StringTable.GetString(14332));
-            this.HintLabel.Click += new System.EventHandler(this.OnHintLabelClick);
+            this.HintLabel.Click += new System.EventHandler(this.OnDeleteItemClick);
             // 
             // PreviewButton
             // 
@@ -761,7 +780,7 @@ namespace hoverCraft
             this.DetailsCheckBox.TextAlign = System.Drawing.ContentAlignment.TopLeft;
             this.HintTooltip.SetToolTip(this.DetailsCheckBox, StringTable.GetString(14808));
             this.DetailsCheckBox.UseVisualStyleBackColor = false;
-            this.DetailsCheckBox.CheckedChanged += new System.EventHandler(this.OnDetailsCheckChanged);
+            this.DetailsCheckBox.CheckedChanged += new System.EventHandler(this.cbEditors_CheckedChanged);
             // 
             // TitleLabel
             // 
@@ -808,7 +827,7 @@ namespace hoverCraft
             this.LogoBox.TabIndex = 107;
             this.LogoBox.TabStop = false;
             this.HintTooltip.SetToolTip(this.LogoBox, StringTable.GetString(14332));
-            this.LogoBox.Click += new System.EventHandler(this.OnHintLabelClick);
+            this.LogoBox.Click += new System.EventHandler(this.OnDeleteItemClick);
             // 
             // SpinData
             // 
@@ -859,7 +878,7 @@ namespace hoverCraft
             this.EditButton.ToolTipStyle = Namtuk.MyCommandButtonNET.emTooltipStyle.Classic;
             this.EditButton.ToolTipText = StringTable.GetString(15144);
             this.EditButton.UseVisualStyleBackColor = false;
-            this.EditButton.Click += new System.EventHandler(this.OnEditClick);
+            this.EditButton.Click += new System.EventHandler(this.PromptToSaveChanges);
             // 
             // StatusPanel
             // 
@@ -1837,7 +1856,7 @@ namespace hoverCraft
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosing);
             this.Load += new System.EventHandler(this.OnFormLoad);
             this.Shown += new System.EventHandler(this.OnStartupComplete);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnFormKeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Form1_KeyDown);
             this.MainMenu.ResumeLayout(false);
             this.MainMenu.PerformLayout();
             this.PreviewPanel.ResumeLayout(false);

@@ -16,13 +16,6 @@ namespace hoverCraft
     {
         #region Windows API calls
         /// <summary>
-        /// WM_SETREDRAW is the message that SendMessage needs to 
-        /// redraw the control while the SendMessage Redraw call 
-        /// is executing. This value is defined in winuser.h.
-        /// </summary>
-        public const int WM_SETREDRAW = 0x000B;
-
-        /// <summary>
         /// SendMessage is a Windows API call that sends messages 
         /// directly to the selected control. By sending the WM_SETREDRAW
         /// message to the control, it prevents the control from erasing 
@@ -35,9 +28,6 @@ namespace hoverCraft
         #endregion
 
         #region Global Variables
-        private static string DefaultFontName;
-        private static float DefaultFontSize;
-        private string DataDirectory;
         private string BasePath;
 
         private bool IsLoading;
@@ -64,7 +54,6 @@ namespace hoverCraft
         private System.Windows.Forms.Panel EditorHost;
         private System.Windows.Forms.Panel CanvasPanel;
         private System.Windows.Forms.Panel HandlePanel;
-        private System.Windows.Forms.PictureBox canvas;
         private System.Windows.Forms.ColorDialog ColorPicker;
         private System.Windows.Forms.ToolTip HintTooltip;
         private System.Windows.Forms.Label CaptionLabel;
@@ -72,18 +61,15 @@ namespace hoverCraft
         private Namtuk.MyCommandButtonNET InsertButton;
         private System.Windows.Forms.ToolStripMenuItem ViewMenu;
         private Namtuk.MyCommandButtonNET EditButton;
-        private System.Windows.Forms.CheckBox DetailsCheckBox;
         private System.Windows.Forms.CheckBox LinkCheckBox;
         private SpinDataSet SpinData;
-        private System.Windows.Forms.BindingSource HotSpotBindingSource;
+        private System.Windows.Forms.BindingSource HotSpotsBindingSource;
         private SpinDataSetTableAdapters.tblHotSpotsTableAdapter hotSpotsAdapter;
         private SpinDataSetTableAdapters.TableAdapterManager AdapterManager;
         private SpinDataSetTableAdapters.tblMasterProjectsTableAdapter projectsAdapter;
-        private System.Windows.Forms.BindingSource ProjectBindingSource;
         private System.Windows.Forms.ToolStripMenuItem CloseMenuItem;
         private System.Windows.Forms.Button ApplyButton2;
         private System.Windows.Forms.Label TitleLabel;
-        public System.Windows.Forms.TextBox HtmlTitleTextBox;
         private System.Windows.Forms.Label HintLabel;
         private Namtuk.MyCommandButtonNET NewButton;
         private Namtuk.MyCommandButtonNET DeleteButton;
@@ -168,43 +154,18 @@ namespace hoverCraft
         private System.Windows.Forms.Panel ActionsPanel;
         private System.Windows.Forms.Panel OptionsPanel;
         private System.Windows.Forms.Panel BottomPanel;
-        private System.Windows.Forms.RadioButton OffsetRadioButton;
         private System.Windows.Forms.RadioButton LandscapeRadio;
         private System.Windows.Forms.PictureBox LogoBox;
         private System.Windows.Forms.TextBox FontPreviewBox;
 
-        private static Control SelectedControl;
-        private static Form1.resizeHSHandle[] ResizeHandles;
-        private static int handleSize;
-        private static int HandleOffsetY;
-        private static int MinimumWidth;
-        private static int MinimumHeight;
-        private static int EastIndex;
-        private static int LastMouseY;
-        private static int ResizeStartX;
-        private static int ResizeStartY;
-        private static int ResizeOriginWidth;
-        private static int CenterIndex;
-        private static new int MinimumSize;
-        private static int PressedX;
-        private static int PressedY;
-        private static bool IsResizing;
-        private static bool IsDragging;
-        private static int ActiveHandleIndex;
-        private static int DefaultSelection;
-        private int BorderWidth;
         private int ActiveIndex;
-        private string projectName;
         private bool IsEditing;
-        private static string CurrentFileName;
         private DataTable PagesTable;
         private DataTable HotSpotTable;
         private bool IsPreviewing;
         private bool isDragging;
         private Point LastClickLocation;
         private int CurrentZoom;
-        private string BackupPath;
-        private string ScriptBody;
         private bool IsLicensed;
 
         private bool HasNetworkAdapter()
@@ -233,7 +194,7 @@ namespace hoverCraft
                 this.CloseMenuItem.Enabled = this.SaveMenuItem.Enabled =
                     this.ExportMenuItem.Enabled = this.ActionsPanel.Enabled =
                     this.PrintPreviewMenuItem.Enabled = this.PublishMenuItem.Enabled =
-                    this.SaveAsMenuItem.Enabled =
+                    this.SaveAsMenuItem.Enabled = this.ChooseFolderMenuItem.Enabled =
                     this.fileOpen_;
             }
         }
@@ -419,7 +380,7 @@ namespace hoverCraft
                     "Save Changes?", MessageBoxButtons.YesNoCancel);
 
                 if (dr == DialogResult.Yes)
-                    SaveColumnChanges();
+                    SaveProject();
                 else if (dr == DialogResult.Cancel)
                 {
                     // Returning at once also skips saving the window layout.

@@ -96,14 +96,14 @@ namespace hoverCraft
 
         /// <summary>
         /// This handler belongs to the button captioned "OK". It accepts the name only if no loaded
-        /// project has the same Project_Name.
+        /// project has the same projName.
         /// </summary>
         void CancelButton_Click(object sender, EventArgs e)
         {
             // Sanitising happens before the duplicate check, so the comparison is against the name
             // that will actually be used. The cleaned text is also written back to the box.
             textBox1.Text = SanitizeFileName(textBox1.Text).Trim();
-            int found = tblMasterProjectsBindingSource.Find("Project_Name", textBox1.Text);
+            int found = tblMasterProjectsBindingSource.Find("projName", textBox1.Text);
             // Find returns -1 when no row matches. On a match the dialog stays open so the user
             // can edit the name.
             if (found != -1)
