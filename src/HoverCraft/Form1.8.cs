@@ -130,7 +130,7 @@ namespace hoverCraft
         /// <summary>The text of a details HTML without its markup, entities decoded and trimmed.</summary>
         private static string BWEEDdjm6q(string html)
         {
-            return System.Web.HttpUtility.HtmlDecode(Regex.Replace(html ?? "", "<[^>]*>", "")).Trim();
+            return System.Net.WebUtility.HtmlDecode(Regex.Replace(html ?? "", "<[^>]*>", "")).Trim();
         }
 
         private void OpenCreateImage(object sender, EventArgs e)

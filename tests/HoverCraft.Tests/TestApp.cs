@@ -32,6 +32,8 @@ namespace HoverCraft.Tests
             if (Directory.Exists(Home)) Directory.Delete(Home, true);
             Directory.CreateDirectory(Path.Combine(AppData, "IxvoTix"));
             Directory.CreateDirectory(Path.Combine(Home, "temp"));
+            // Mono's file dialogs start on the desktop folder and complain when it is missing.
+            Directory.CreateDirectory(Path.Combine(Home, "Desktop"));
             string installed = Path.Combine(AppData, "IxvoTix", "HS_DB.db");
             using (SQLiteConnection con = new SQLiteConnection("Data Source=" + installed))
             {
@@ -64,9 +66,11 @@ namespace HoverCraft.Tests
 
         public void Dispose()
         {
-            // Unsaved hotspots would ask before closing: the test has said what it wanted by now.
-            foreach (Control c in Canvas.Controls) if (c is Form1.HS_Panel) ((Form1.HS_Panel)c).NeedsSaving = false;
-            Form.Close();
+            // Unsaved hotspots ask before closing: the test has said what it wanted by now.
+            using (new Dialogs(Dialogs.Button("No")))
+            {
+                Form.Close();
+            }
             Form.Dispose();
             Pump();
             SQLiteConnection.ClearAllPools();
