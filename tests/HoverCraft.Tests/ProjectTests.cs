@@ -68,7 +68,7 @@ namespace HoverCraft.Tests
             using (TestApp app = TestApp.Start())
             {
                 app.NewProject("Harbour");
-                Form1Panel first = new Form1Panel(app.AddHotspot(20, 30));
+                hoverCraft.Form1.HS_Panel first = app.AddHotspot(20, 30);
                 app.AddHotspot(150, 60);
                 app.Get<TextBox>("HtmlTitleTextBox").Text = "Harbour tour";
                 app.Click("CloseMenuItem");
@@ -78,19 +78,19 @@ namespace HoverCraft.Tests
                 Assert.Equal(2, spots.Rows.Count);
                 Assert.Equal(new long[] { 20, 150 }, spots.Rows.Cast<DataRow>().Select(r => (long)r["hs_left"]));
                 Assert.All(spots.Rows.Cast<DataRow>(), r => Assert.Equal(project, r["hs_spin_id"]));
-                Assert.Equal(spots.Rows[0]["ID"], (long)first.Panel.ID);
+                Assert.Equal(spots.Rows[0]["ID"], (long)first.ID);
                 Assert.Equal("Harbour tour", TestApp.Query("SELECT prj_showhint FROM tblMasterProjects").Rows[0][0]);
                 Assert.All(app.Hotspots, h => Assert.False(h.NeedsSaving));
 
                 // A stored hotspot that changed is updated by the next save.
                 app.Reopen();
-                Form1Panel moved = new Form1Panel(app.Hotspots.Single(h => h.Left == 20));
+                int moved = app.Hotspots.Single(h => h.Left == 20).ID;
                 app.ClickCanvas(25, 35);
                 app.CmdKey(Keys.Control | Keys.Down);
                 app.Click("CloseMenuItem");
                 app.Reopen();
                 Assert.Equal(2, app.Hotspots.Count);
-                Assert.Contains(app.Hotspots, h => h.ID == moved.Panel.ID && h.Top == 31 && h.Left == 20);
+                Assert.Contains(app.Hotspots, h => h.ID == moved && h.Top == 31 && h.Left == 20);
                 Assert.Equal("Harbour tour", app.Get<TextBox>("HtmlTitleTextBox").Text);
             }
         }
@@ -329,13 +329,6 @@ namespace HoverCraft.Tests
                 }
                 Assert.Single(TestApp.Query("SELECT * FROM tblHotSpots").Rows);
             }
-        }
-
-        /// <summary>Holds a panel so its ID can be read after the canvas was rebuilt.</summary>
-        private sealed class Form1Panel
-        {
-            internal readonly hoverCraft.Form1.HS_Panel Panel;
-            internal Form1Panel(hoverCraft.Form1.HS_Panel panel) { Panel = panel; }
         }
     }
 }

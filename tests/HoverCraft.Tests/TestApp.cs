@@ -122,9 +122,7 @@ namespace HoverCraft.Tests
 
         internal void Click(string control)
         {
-            object c = typeof(Form1).GetField(control, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form);
-            if (c is ToolStripItem) Raise(c, "OnClick", EventArgs.Empty);
-            else Raise(c, "OnClick", EventArgs.Empty);
+            Raise(typeof(Form1).GetField(control, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form), "OnClick", EventArgs.Empty);
         }
 
         /// <summary>Sends a command key through the form's ProcessCmdKey, as a key press does.</summary>
