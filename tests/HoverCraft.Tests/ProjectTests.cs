@@ -202,8 +202,11 @@ namespace HoverCraft.Tests
             return "  " + name + "||\n  " + value + "||\n";
         }
 
-        private static string Package(string picture)
+        /// <summary>A project package with a picture, two hotspots and an index file.</summary>
+        private static string Package()
         {
+            string picture = Path.Combine(TestApp.Home, "packed.jpg");
+            using (Bitmap bmp = new Bitmap(60, 40)) bmp.Save(picture, ImageFormat.Jpeg);
             StringBuilder text = new StringBuilder();
             text.Append(Pair("ID", 9)).Append(Pair("tst_id", 0)).Append(Pair("projName", "packed"));
             text.Append(Pair("master_image", Convert.ToBase64String(File.ReadAllBytes(picture))));
@@ -240,9 +243,7 @@ namespace HoverCraft.Tests
         {
             using (TestApp app = TestApp.Start())
             {
-                string picture = Path.Combine(TestApp.Home, "packed.jpg");
-                using (Bitmap bmp = new Bitmap(60, 40)) bmp.Save(picture, ImageFormat.Jpeg);
-                string zip = Package(picture);
+                string zip = Package();
                 using (Dialogs answers = new Dialogs(Dialogs.File(zip), Dialogs.Name("zzz"), Dialogs.Button("OK")))
                 {
                     app.Click("SaveProjectMenuItem");
@@ -266,9 +267,7 @@ namespace HoverCraft.Tests
         {
             using (TestApp app = TestApp.Start())
             {
-                string picture = Path.Combine(TestApp.Home, "packed.jpg");
-                using (Bitmap bmp = new Bitmap(60, 40)) bmp.Save(picture, ImageFormat.Jpeg);
-                string zip = Package(picture);
+                string zip = Package();
                 using (new Dialogs(Dialogs.File(zip), Dialogs.Name("Other")))
                 {
                     Assert.Throws<IndexOutOfRangeException>(() => app.Click("SaveProjectMenuItem"));
