@@ -282,9 +282,13 @@ namespace HoverCraft.Tests
         {
             using (TestApp app = TestApp.Start())
             {
-                string stubs = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "..", "..", "..", "..", "..", "stubs"));
+                // An explorer on the PATH that notes each folder it is asked to show.
+                string bin = Path.Combine(TestApp.Home, "bin"), log = Path.Combine(TestApp.Home, "explorer.log");
+                Directory.CreateDirectory(bin);
+                File.WriteAllText(Path.Combine(bin, "explorer.exe"), "#!/bin/sh\necho \"$*\" >> " + log + "\n");
+                System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "explorer.exe")).WaitForExit();
                 string path = Environment.GetEnvironmentVariable("PATH");
-                Environment.SetEnvironmentVariable("PATH", stubs + ":" + path);
+                Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
                 try
                 {
                     app.Click("OpenFolderMenuItem");
@@ -294,6 +298,11 @@ namespace HoverCraft.Tests
                 {
                     Environment.SetEnvironmentVariable("PATH", path);
                 }
+                for (int i = 0; i < 100 && (!File.Exists(log) || File.ReadAllLines(log).Length < 2); i++) System.Threading.Thread.Sleep(50);
+                string[] shown = File.ReadAllLines(log);
+                Assert.Contains(app.Get<string>("DataDirectory"), shown);
+                // Mono splits the arguments as a shell does, so the unquoted path's backslash is lost.
+                Assert.Contains(TestApp.AppData + "hoverCraft", shown);
             }
         }
 
@@ -317,6 +326,9 @@ namespace HoverCraft.Tests
                 Assert.Empty(TestApp.Query("SELECT * FROM tblHotSpots").Rows);
                 Assert.Equal(app.Form.Size, hoverCraft.Properties.Settings.Default.WindowSize);
                 Assert.Equal(app.Form.Location, hoverCraft.Properties.Settings.Default.WindowLocation);
+                // A setting left at its default is written as it stands, not as an empty value.
+                hoverCraft.Properties.Settings.Default.Reload();
+                Assert.Equal("90,100", hoverCraft.Properties.Settings.Default.NewHSsize);
             }
             using (TestApp app = TestApp.Start())
             {

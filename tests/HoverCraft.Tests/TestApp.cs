@@ -45,7 +45,8 @@ namespace HoverCraft.Tests
                 }
             }
             SQLiteConnection.ClearAllPools();
-            hoverCraft.Properties.Settings.Default.Reset();
+            // The folder that held the saved settings is gone: they are read afresh, as at a first start.
+            hoverCraft.Properties.Settings.Default.Reload();
             using (Dialogs startup = new Dialogs())
             {
                 Form = new Form1();
