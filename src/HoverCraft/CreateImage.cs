@@ -155,7 +155,7 @@ namespace hoverCraft
         private void FileSaveDoIt()
         {
             this.saveFileDialog_Bitmap.DefaultExt = "jpg";
-            this.saveFileDialog_Bitmap.Filter = "jpg|.jpg|bmp|.bmp|png|.png|gif|.gif";
+            this.saveFileDialog_Bitmap.Filter = "jpg|*.jpg|bmp|*.bmp|png|*.png|gif|*.gif";
             this.saveFileDialog_Bitmap.OverwritePrompt = true;
             this.saveFileDialog_Bitmap.Title = "Save Bitmap File";
             string path = Path.Combine(
@@ -177,13 +177,14 @@ namespace hoverCraft
             this.saveFileDialog_Bitmap.RestoreDirectory = true;
             if (this.saveFileDialog_Bitmap.ShowDialog() == DialogResult.OK)
             {
-                string extension = Path.GetExtension(this.saveFileDialog_Bitmap.FileName);
+                string extension = Path.GetExtension(this.saveFileDialog_Bitmap.FileName).ToLowerInvariant();
 
                 // The picture takes the box's current size, the same figures shown in labelStatus.
                 Rectangle pageBounds = new Rectangle(0, 0, this.richTextBox1.Width, this.richTextBox1.Height);
                 Bitmap imageToSave = CaptureRichTextBox(richTextBox1, pageBounds);
 
-                // Only these four lower-case extensions write a file.
+                // The extension, in either case, picks the format; any other is written as JPEG, the
+                // dialog's default type.
                 if (extension == ".jpg")
                 { imageToSave.Save(this.saveFileDialog_Bitmap.FileName, System.Drawing.Imaging.ImageFormat.Jpeg); }
                 else if (extension == ".bmp")
@@ -192,6 +193,9 @@ namespace hoverCraft
                 { imageToSave.Save(this.saveFileDialog_Bitmap.FileName, System.Drawing.Imaging.ImageFormat.Png); }
                 else if (extension == ".gif")
                 { imageToSave.Save(this.saveFileDialog_Bitmap.FileName, System.Drawing.Imaging.ImageFormat.Gif); }
+                else
+                { imageToSave.Save(this.saveFileDialog_Bitmap.FileName, System.Drawing.Imaging.ImageFormat.Jpeg); }
+                imageToSave.Dispose();
 
                 // Puts back the border that the OK handler removed before capture.
                 this.richTextBox1.BorderStyle = BorderStyle.FixedSingle;

@@ -47,7 +47,8 @@ namespace hoverCraft
             LoadProgress.Visible = true;
             LoadProgress.BringToFront();
 
-            foreach (Control c in canvas.Controls)
+            // The loop walks a copy, because Dispose removes each panel from canvas.Controls.
+            foreach (Control c in new System.Collections.ArrayList(canvas.Controls))
             {
                 if (c is HS_Panel)
                 {
@@ -85,11 +86,13 @@ namespace hoverCraft
                                 MessageBox.Show("SQL ERROR:\n" + ex.ToString());
                                 return;
                             }
-                            ClearSelection();
-                            c.Dispose();
                             LoadProgress.Value++;
                             LoadProgress.Refresh();
                         }
+                        // The first saved panel's loop deletes every row, so each panel is
+                        // removed after its loop, whether or not rows were left for it.
+                        ClearSelection();
+                        c.Dispose();
                     }
                 }
             }//end foreach

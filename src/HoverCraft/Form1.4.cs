@@ -53,7 +53,7 @@ namespace hoverCraft
             // Stop redrawing to avoid flickering.
             IntPtr handle = CanvasPanel.Handle;
             // Painting of the canvas panel stays suspended from here until WM_SETREDRAW is sent
-            // with 1 after the hotspots are copied.
+            // with 1 after the hotspots are copied, or after the project row fails to save.
             SendMessage(handle, WM_SETREDRAW, 0, IntPtr.Zero);
 
             this.Cursor = Cursors.WaitCursor;
@@ -87,6 +87,8 @@ namespace hoverCraft
             {
                 this.Cursor = Cursors.Default;
                 MessageBox.Show("Could not copy the theme to the project zip. Sorry!", "Error...");
+                SendMessage(handle, WM_SETREDRAW, 1, IntPtr.Zero);
+                CanvasPanel.Refresh();
                 con.Close();
                 con.Dispose();
                 return;

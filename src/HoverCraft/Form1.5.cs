@@ -244,24 +244,28 @@ namespace hoverCraft
 
     /// <summary>
     /// Uses the second configured connection string. It returns the id column of the first row
-    /// whose projName is 'zzz', or -1 after showing the query error.
+    /// whose projName is the given name, or -1 after showing the query error.
     /// </summary>
-    private int QueryRowCount()
+    private int QueryRowCount(string projectName)
     {
       ConnectionStringSettings connectionString = ConfigurationManager.ConnectionStrings[1];
       string connectionString1 = connectionString.ConnectionString;
       System.Data.SQLite.SQLiteConnection connection = new System.Data.SQLite.SQLiteConnection(connectionString1);
       connection.Open();
       DataTable dataTable = new DataTable();
-      System.Data.SQLite.SQLiteDataAdapter adapter = new System.Data.SQLite.SQLiteDataAdapter("select id from tblMasterProjects where projName = 'zzz'", connection);
+      System.Data.SQLite.SQLiteDataAdapter adapter = new System.Data.SQLite.SQLiteDataAdapter("select id from tblMasterProjects where projName = @projName", connection);
+      adapter.SelectCommand.Parameters.AddWithValue("@projName", projectName);
       try
       {
         adapter.Fill(dataTable);
       }
       catch (Exception ex)
       {
-        string text = "Error querying tblMasterProjects for zzz in Spin.sdf: " + ex.Message;
+        string text = "Error querying tblMasterProjects for " + projectName + " in Spin.sdf: " + ex.Message;
         int num1 = (int) MessageBox.Show(text, "Error");
+        adapter.Dispose();
+        connection.Close();
+        connection.Dispose();
         return -1;
       }
       adapter.Dispose();
@@ -384,9 +388,12 @@ namespace hoverCraft
                 return;
               }
               // The id read back here becomes hs_spin_id on every hot-spot row inserted below.
-              int val = this.QueryRowCount();
+              int val = this.QueryRowCount(text);
               if (val == -1)
+              {
+                this.Cursor = Cursors.Default;
                 return;
+              }
               int num5 = -1;
               string HSName1 = "";
               string HSValue = "";
@@ -469,6 +476,7 @@ namespace hoverCraft
               // str3 already ends in a backslash, so this path contains a doubled separator, which
               // Windows accepts.
               string path2 = str3 + "\\" + text + ".jpg";
+              memoryStream.Position = 0L;
               Image fromStream = Image.FromStream((Stream) memoryStream);
               try
               {

@@ -225,7 +225,7 @@ namespace hoverCraft
                                 toppane,
                                 "px;left:",
                                 leftpane,
-                                "px;width:",
+                                ";width:",
                                 widthText,
                                 "px;height:",
                                 heightText,
@@ -253,7 +253,7 @@ namespace hoverCraft
                                 toppane,
                                 "px;left:",
                                 leftpane,
-                                "px;width:",
+                                ";width:",
                                 widthText,
                                 "px;height:",
                                 heightText,
@@ -443,7 +443,7 @@ namespace hoverCraft
                     next = embedded.IndexOf("data-src=\"", position);
                     if (next != -1)
                     {
-                        int end = embedded.IndexOf("\"", next + 5);
+                        int end = embedded.IndexOf("\"", next + 10);
                         string source = embedded.Substring(next, end - next);
                         string extension = source.Substring(source.Length - 4, 4);
                         if (extension == ".PNG" || extension == ".png" || extension == ".JPG" || extension == ".jpg")
@@ -458,7 +458,7 @@ namespace hoverCraft
                 }
                 while (next != -1)
                 {
-                    position = embedded.IndexOf("data-src=\"", position) + 5;
+                    position = embedded.IndexOf("data-src=\"", position) + 10;
                     int end = embedded.IndexOf("\"", position);
                     string source = embedded.Substring(position, end - position);
                     // Only sources that exist on disk are inlined. Each one is re-encoded as JPEG,
@@ -471,7 +471,7 @@ namespace hoverCraft
                         {
                             fileData = ImageToBase64(picture, ImageFormat.Jpeg);
                         }
-                        string prefix = " data-src=\"data:image/" + source.Substring(source.Length - 3, 3) + ";base64,";
+                        string prefix = "data:image/" + source.Substring(source.Length - 3, 3) + ";base64,";
                         imageInput = prefix + fileData;
                         embedded = embedded.Replace(source, imageInput);
                         // Skipping past the inserted base64 keeps the next search from scanning
@@ -484,7 +484,7 @@ namespace hoverCraft
                         next = embedded.IndexOf("data-src=\"", position);
                         if (next != -1)
                         {
-                            end = embedded.IndexOf("\"", next + 5);
+                            end = embedded.IndexOf("\"", next + 10);
                             source = embedded.Substring(next, end - next);
                             string extension = source.Substring(source.Length - 4, 4);
                             if (!(extension == ".PNG") && !(extension == ".png") && !(extension == ".JPG") && !(extension == ".jpg"))

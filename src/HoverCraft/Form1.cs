@@ -26,9 +26,9 @@ namespace hoverCraft
             // breaks before it gives txt index 12.
             int offSet = CountNewlines(selStart, txt);
             selStart = selStart + offSet;
-            // Only a non-space character under the caret starts a word scan; on a space nothing is
-            // selected.
-            if (char.IsWhiteSpace(txt[selStart])) return;                   //in case routine moved us in error
+            // Only a non-space character under the caret starts a word scan; on a space, or past
+            // the end of the text, nothing is selected.
+            if (selStart >= txt.Length || char.IsWhiteSpace(txt[selStart])) return;                   //in case routine moved us in error
             // Stops on the first whitespace before the word or at -1 when the word begins the
             // text, so selStart ends one before the word's first character.
             while (selStart>=0 && !char.IsWhiteSpace(txt[selStart]))        //move back to prior delimiter (space or EOF or start of the text)

@@ -492,11 +492,10 @@ namespace hoverCraft
                 if (!File.Exists(CommonAppDataFolder + "\\HS_DB.db"))
                 {
                     string sourceDBpath = CommonAppDataFolder + "\\IxvoTix\\HS_DB.db";
-                    // This read is outside the try block, so a missing source file throws to the
-                    // caller instead of showing a message.
-                    var dbFile = File.ReadAllBytes(sourceDBpath);
                     try
                     {
+                        // A missing source file is reported by the message below.
+                        var dbFile = File.ReadAllBytes(sourceDBpath);
                         File.WriteAllBytes(CommonAppDataFolder + "\\HS_DB.db", dbFile);
                     }
                     catch (Exception ex)
@@ -505,6 +504,9 @@ namespace hoverCraft
                         MessageBox.Show(_msg + "  Verify that you have write privileges to this folder.  If you wish to " +
                             "use the HoverCraft application, you must create this folder and provide write access." +
                             "...  The Exception is: " + ex.ToString(), "Program execution terminating...");
+                        // The program ends as the message says, before a connection string names
+                        // a database that is not there.
+                        Environment.Exit(1);
                     }
                     // The underline image is written only on the same run that copies the
                     // database.

@@ -268,6 +268,11 @@ namespace HoverCraft.Tests
                 box.SelectionStart = 9;
                 app.Call("SelectWordAtCaret", editor, null);
                 Assert.Equal("three", box.SelectedText);
+                // With no text there is no word under the caret: nothing is selected.
+                editor.BodyHtml = "";
+                app.Call("SelectWordAtCaret", editor, null);
+                Assert.Equal("", box.SelectedText);
+                editor.BodyHtml = "one two\nthree four";
 
                 box.SelectionStart = box.TextLength;
                 box.SelectionLength = 0;

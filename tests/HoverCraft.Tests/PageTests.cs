@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -35,7 +36,9 @@ namespace HoverCraft.Tests
                 Spot(app, 120, 30, "Centred", "<p>Centred popup</p>").DtlCenterScreen = true;
                 Spot(app, 20, 140, "Right", "<p>Right popup</p>").DtlScreenRight = true;
                 Spot(app, 120, 140, "Hover", "<p>Hover popup</p>").DtlHover = true;
-                Spot(app, 200, 90, "Plain", "<p>Plain popup</p>");
+                // A picture that the details point at is inlined into the base64 copy of the page.
+                string map = TestApp.Picture("map.png", 30, 20);
+                Spot(app, 200, 90, "Plain", "<p>Plain popup</p><img data-src=\"" + map + "\">");
                 using (Dialogs answers = new Dialogs(Dialogs.Button("Yes"), Dialogs.Button("OK")))
                 {
                     app.Click("PublishMenuItem");
@@ -47,9 +50,9 @@ namespace HoverCraft.Tests
                 string page = File.ReadAllText(Path.Combine(folder, "Harbour.html"));
                 // The canvas order is newest first: item 1 is the last hotspot placed.
                 Assert.Contains("<form class=\"png_bg slider1container\" style=\"width:300px;top:5px;left:7px;width:200px;height:120px; absolute\" > ", page);
-                Assert.Contains("slider2container\" style=\"width:300px;top:100px;left:50%px;width:200px;height:120px; position:absolute;margin-left:-113px;text-align:left;\"", page);
-                Assert.Contains("slider3container\" style=\"width:300px;top:5px;left:100%px;width:200px;height:120px; position:absolute;margin-left:-236px;text-align:left;\"", page);
-                Assert.Contains("slider4container\" style=\"width:300px;top:5px;left:50%px;width:200px;height:120px; position:absolute;margin-left:-113px;text-align:left;\"", page);
+                Assert.Contains("slider2container\" style=\"width:300px;top:100px;left:50%;width:200px;height:120px; position:absolute;margin-left:-113px;text-align:left;\"", page);
+                Assert.Contains("slider3container\" style=\"width:300px;top:5px;left:100%;width:200px;height:120px; position:absolute;margin-left:-236px;text-align:left;\"", page);
+                Assert.Contains("slider4container\" style=\"width:300px;top:5px;left:50%;width:200px;height:120px; position:absolute;margin-left:-113px;text-align:left;\"", page);
                 Assert.Contains("slider5container\" style=\"width:300px;top:5px;left:7px;width:200px;height:120px; fixed\"", page);
                 Assert.Contains("<div id=\"coin_slider_item_0_dtl_1\" class=\"js coin-slider-item\" style=\"border:1px solid;position:absolute;\"><img src=\"coin_slider_item_0_dtl_1<div align=\"center\" class=\"divee\">Plain</div>\"  style=\"position:absolute;top:87px;left:197px;height:98px;width:88px\" ></div>", page);
                 Assert.Contains("<span id=\"coin_slider_item_0_dtl_5_html_element\" style=\"display:none;position:absolute;\" > <p>Fixed popup</p></span>", page);
@@ -68,6 +71,7 @@ namespace HoverCraft.Tests
                 }
                 Assert.Contains("window.file = [\"/*! jQuery", inlined);
                 Assert.Contains("<p>Hover popup</p>", inlined);
+                Assert.Contains("<img data-src=\"data:image/png;base64,/9j/", inlined);
             }
         }
 
@@ -108,7 +112,8 @@ namespace HoverCraft.Tests
         {
             using (TestApp app = TestApp.Start())
             {
-                string file = Path.Combine(TestApp.Home, "hoverCraftImage", "words.png");
+                // The extension picks the format in either case.
+                string file = Path.Combine(TestApp.Home, "hoverCraftImage", "words.PNG");
                 Size box = Size.Empty;
                 Action<Form> typeAndOk = f =>
                 {
@@ -126,6 +131,7 @@ namespace HoverCraft.Tests
                 using (Bitmap picture = new Bitmap(file))
                 {
                     Assert.Equal(box, picture.Size);
+                    Assert.Equal(ImageFormat.Png, picture.RawFormat);
                     Assert.Equal(Color.White.ToArgb(), picture.GetPixel(5, 5).ToArgb());
                 }
             }

@@ -244,36 +244,21 @@ namespace HoverCraft.Tests
             using (TestApp app = TestApp.Start())
             {
                 string zip = Package();
-                using (Dialogs answers = new Dialogs(Dialogs.File(zip), Dialogs.Name("zzz"), Dialogs.Button("OK")))
+                using (Dialogs answers = new Dialogs(Dialogs.File(zip), Dialogs.Name("Lake"), Dialogs.Button("OK")))
                 {
                     app.Click("SaveProjectMenuItem");
-                    Assert.Contains("Loaded: zzz has been loaded into the database.  ** Load More Projects To Database **", answers.Messages);
+                    Assert.Contains("Loaded: Lake has been loaded into the database.  ** Load More Projects To Database **", answers.Messages);
                 }
                 DataTable project = TestApp.Query("SELECT * FROM tblMasterProjects");
-                Assert.Equal("zzz", project.Rows[0]["projName"]);
+                Assert.Equal("Lake", project.Rows[0]["projName"]);
                 Assert.Equal("Packed title", project.Rows[0]["prj_showhint"]);
                 Assert.Equal(3L, project.Rows[0]["master_image_left"]);
                 DataTable spots = TestApp.Query("SELECT * FROM tblHotSpots ORDER BY hs_left");
                 Assert.Equal(new[] { "Hint 0", "Hint 1" }, spots.Rows.Cast<DataRow>().Select(r => (string)r["hs_hint"]));
                 Assert.All(spots.Rows.Cast<DataRow>(), r => Assert.Equal(project.Rows[0]["ID"], r["hs_spin_id"]));
-                string folder = Path.Combine(TestApp.Home, "allusers", "SPIN3000", "Projects", "zzz");
-                Assert.True(File.Exists(Path.Combine(folder, "zzz.jpg")));
-                Assert.Equal("index", File.ReadAllText(Path.Combine(folder, "zzz.ind")));
-            }
-        }
-
-        [Fact]
-        public void APackageLoadedUnderAnotherNameStopsAtTheZzzQuery()
-        {
-            using (TestApp app = TestApp.Start())
-            {
-                string zip = Package();
-                using (new Dialogs(Dialogs.File(zip), Dialogs.Name("Other")))
-                {
-                    Assert.Throws<IndexOutOfRangeException>(() => app.Click("SaveProjectMenuItem"));
-                }
-                Assert.Single(TestApp.Query("SELECT * FROM tblMasterProjects WHERE projName = 'Other'").Rows);
-                Assert.Empty(TestApp.Query("SELECT * FROM tblHotSpots").Rows);
+                string folder = Path.Combine(TestApp.Home, "allusers", "SPIN3000", "Projects", "Lake");
+                Assert.True(File.Exists(Path.Combine(folder, "Lake.jpg")));
+                Assert.Equal("index", File.ReadAllText(Path.Combine(folder, "Lake.ind")));
             }
         }
 

@@ -1,3 +1,5 @@
+using System;
+using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -18,6 +20,34 @@ namespace HoverCraft.Tests
                 Assert.Empty(app.Get<ToolStripMenuItem>("EditMenu").DropDownItems);
                 Assert.False(app.Get<bool>("IsLoading"));
             }
+        }
+
+        [Fact]
+        public void AFirstStartWithoutTheInstalledDatabaseSaysSoAndEnds()
+        {
+            string home = Path.Combine(TestApp.Home, "bare");
+            if (Directory.Exists(home)) Directory.Delete(home, true);
+            Directory.CreateDirectory(home);
+            ProcessStartInfo start = new ProcessStartInfo("mono", Path.Combine(AppContext.BaseDirectory, "HoverCraft.exe")) { UseShellExecute = false };
+            start.EnvironmentVariables["HOME"] = start.EnvironmentVariables["USERPROFILE"] = home;
+            using (Process app = Process.Start(start))
+            using (Process user = Process.Start("xdotool", "search --sync --onlyvisible --name \"^Program execution terminating...$\" windowfocus key Return"))
+            {
+                try
+                {
+                    // The user presses Return on the message; the program then ends (Mono's finalizers
+                    // at the exit may turn its code 1 into 255).
+                    Assert.True(user.WaitForExit(60000));
+                    Assert.True(app.WaitForExit(30000));
+                }
+                finally
+                {
+                    if (!user.HasExited) user.Kill();
+                    if (!app.HasExited) app.Kill();
+                }
+            }
+            // No empty database is left to stop the copy on the next start.
+            Assert.False(File.Exists(Path.Combine(home, ".config", "HS_DB.db")));
         }
     }
 }
