@@ -31,7 +31,7 @@ namespace HoverCraft.Tests
             ProcessStartInfo start = new ProcessStartInfo("mono", Path.Combine(AppContext.BaseDirectory, "HoverCraft.exe")) { UseShellExecute = false };
             start.EnvironmentVariables["HOME"] = start.EnvironmentVariables["USERPROFILE"] = home;
             using (Process app = Process.Start(start))
-            using (Process user = Process.Start("xdotool", "search --sync --onlyvisible --name \"^Program execution terminating...$\" windowfocus key Return"))
+            using (Process user = Process.Start("xdotool", "search --sync --onlyvisible --name \"^Program execution terminating...$\" key --window %1 Return"))
             {
                 try
                 {
