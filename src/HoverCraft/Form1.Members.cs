@@ -18,7 +18,7 @@ namespace hoverCraft
         private System.Windows.Forms.Label CloseLabel;
         private System.Windows.Forms.Panel LineSamplePanel;
         /// <summary>The hotspot panels that the current copy takes along.</summary>
-        private List<HS_Panel> rxCETHaukB = new List<HS_Panel>();
+        private List<HS_Panel> PanelsToCopy = new List<HS_Panel>();
 
         public Form1()
         {
@@ -107,12 +107,12 @@ namespace hoverCraft
         }
 
         /// <summary>Collects the hotspot panels on the canvas for the copy of the project.</summary>
-        private void GetThemesInZip()
+        private void CollectPanelsToCopy()
         {
-            rxCETHaukB.Clear();
+            PanelsToCopy.Clear();
             foreach (Control c in canvas.Controls)
             {
-                if (c is HS_Panel) rxCETHaukB.Add(c as HS_Panel);
+                if (c is HS_Panel) PanelsToCopy.Add(c as HS_Panel);
             }
         }
 
@@ -120,15 +120,15 @@ namespace hoverCraft
         /// Starts a fresh page: the markup of an earlier page is dropped, and the body opens with the
         /// wrapper span and the picture's checkbox, which SavePage swaps for the inlined picture.
         /// </summary>
-        private void dPREXidgSZ(Bitmap image)
+        private void StartPageMarkup(Bitmap image)
         {
-            BackupPath = "</script></head><body><span id=coin_slider_wrapper style=\"float:left;\">";
-            BackupPath += "<input type=checkbox class=\"random\" data-src=\"images/0_" + projectName + "\" checked=\"checked\" />";
-            ScriptBody = "";
+            PageMarkup = "</script></head><body><span id=coin_slider_wrapper style=\"float:left;\">";
+            PageMarkup += "<input type=checkbox class=\"random\" data-src=\"images/0_" + projectName + "\" checked=\"checked\" />";
+            ItemsMarkup = "";
         }
 
         /// <summary>The text of a details HTML without its markup, entities decoded and trimmed.</summary>
-        private static string BWEEDdjm6q(string html)
+        private static string PlainText(string html)
         {
             return System.Net.WebUtility.HtmlDecode(Regex.Replace(html ?? "", "<[^>]*>", "")).Trim();
         }

@@ -16,7 +16,7 @@ namespace hoverCraft
         private void btnCopyTheme_Click(object sender, EventArgs e)
         {
             this.Refresh();
-            GetThemesInZip();
+            CollectPanelsToCopy();
             // The project row is located by its display name, so names must stay unique for this
             // lookup to hit the right row.
             ProjectBindingSource.Position = ProjectBindingSource.Find("projName", projectName);
@@ -101,7 +101,7 @@ namespace hoverCraft
             dr = (DataRowView)ProjectBindingSource.List[ProjectBindingSource.Position];
 
             LoadProgress.Value = 0;
-            LoadProgress.Maximum = rxCETHaukB.Count;
+            LoadProgress.Maximum = PanelsToCopy.Count;
             LoadProgress.Visible = true;
             LoadProgress.BringToFront();
 

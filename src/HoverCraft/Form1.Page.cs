@@ -56,8 +56,8 @@ namespace hoverCraft
         private int BorderWidth;
         private string projectName;
         private static string CurrentFileName = " ";
-        private string BackupPath;
-        private string ScriptBody;
+        private string PageMarkup;
+        private string ItemsMarkup;
         public partial class resizeHSHandle : PictureBox
         {
             public resizeHSHandle()
@@ -168,14 +168,14 @@ namespace hoverCraft
                     }
                 }
             }
-            this.dPREXidgSZ(image);
+            this.StartPageMarkup(image);
             int itemNumber = 1;
             foreach (Control control2 in canvas.Controls)
             {
                 if (control2 is HS_Panel)
                 {
                     HS_Panel hs_Panel2 = control2 as HS_Panel;
-                    if (BWEEDdjm6q(hs_Panel2.DetailsText).Length > 0)
+                    if (PlainText(hs_Panel2.DetailsText).Length > 0)
                     {
                         int top = hs_Panel2.DtlTop;
                         int left = hs_Panel2.DtlLeft;
@@ -216,9 +216,9 @@ namespace hoverCraft
                                 }
                                 toppane = popupTop.ToString();
                             }
-                            this.BackupPath = string.Concat(new string[]
+                            this.PageMarkup = string.Concat(new string[]
                             {
-                                this.BackupPath,
+                                this.PageMarkup,
                                 "<form class=\"png_bg slider",
                                 itemNumber.ToString(),
                                 "container\" style=\"width:300px;top:",
@@ -244,9 +244,9 @@ namespace hoverCraft
                             // back by (width/2 + 10) * 2 + 16. For example, a width of 200 gives
                             // margin-left:-236px.
                             positionStyle = "position:absolute;margin-left:-" + (halfWidth * 2 + 16).ToString() + "px;text-align:left;";
-                            this.BackupPath = string.Concat(new string[]
+                            this.PageMarkup = string.Concat(new string[]
                             {
-                                this.BackupPath,
+                                this.PageMarkup,
                                 "<form class=\"png_bg slider",
                                 itemNumber.ToString(),
                                 "container\" style=\"width:300px;top:",
@@ -266,9 +266,9 @@ namespace hoverCraft
                         }
                         else
                         {
-                            this.BackupPath = string.Concat(new string[]
+                            this.PageMarkup = string.Concat(new string[]
                             {
-                                this.BackupPath,
+                                this.PageMarkup,
                                 "<form class=\"png_bg slider",
                                 itemNumber.ToString(),
                                 "container\" style=\"width:300px;top:",
@@ -290,12 +290,12 @@ namespace hoverCraft
                     }
                 }
             }
-            this.BackupPath += "<div align=\"right\" style='margin-left: auto; margin-right:aut;'>";
-            this.BackupPath += "<TABLE ALIGN=\"CENTER\" id=\\\"table2\\\" border=0 cellpadding=0 cellspacing=0><tr><td align=center>";
+            this.PageMarkup += "<div align=\"right\" style='margin-left: auto; margin-right:aut;'>";
+            this.PageMarkup += "<TABLE ALIGN=\"CENTER\" id=\\\"table2\\\" border=0 cellpadding=0 cellspacing=0><tr><td align=center>";
             itemNumber = 1;
             // Item 0 is a hidden zero-size entry, so the numbered hotspot items start at 1.
-            this.ScriptBody = "\r\n            <div id=\"coin_slider_item_0_dtl_0\" class=\"js coin-slider-item\" style=\"position:absolute;display:none;left:0px;top:0px;width:0px;height:0px; \">\r\n";
-            this.ScriptBody += "            <img src=\"images/0_0.jpg\" clas='ws_images' ><a href=\"\" target=\"_blank\" onclick=\"window.close()\"></a>\r\n            </div>\r\n";
+            this.ItemsMarkup = "\r\n            <div id=\"coin_slider_item_0_dtl_0\" class=\"js coin-slider-item\" style=\"position:absolute;display:none;left:0px;top:0px;width:0px;height:0px; \">\r\n";
+            this.ItemsMarkup += "            <img src=\"images/0_0.jpg\" clas='ws_images' ><a href=\"\" target=\"_blank\" onclick=\"window.close()\"></a>\r\n            </div>\r\n";
             // With the offset option on, each item box is 2px smaller than the border width would
             // make it.
             int sizePadding = this.OffsetRadioButton.Checked ? (this.BorderWidth - 2) : this.BorderWidth;
@@ -304,7 +304,7 @@ namespace hoverCraft
                 if (control3 is HS_Panel)
                 {
                     HS_Panel hs_Panel3 = control3 as HS_Panel;
-                    if (BWEEDdjm6q(hs_Panel3.DetailsText).Length > 0)
+                    if (PlainText(hs_Panel3.DetailsText).Length > 0)
                     {
                         // Without details, the box moves one more pixel up and left, on top of the
                         // fixed 2px.
@@ -340,28 +340,28 @@ namespace hoverCraft
                             itemWidthText,
                             "px\" ></div>"
                         });
-                        this.ScriptBody += itemMarkup;
+                        this.ItemsMarkup += itemMarkup;
                         itemNumber++;
                     }
                 }
             }
-            this.ScriptBody += "</div>";
+            this.ItemsMarkup += "</div>";
             itemNumber = 1;
             foreach (Control control4 in canvas.Controls)
             {
                 if (control4 is HS_Panel)
                 {
                     HS_Panel hs_Panel4 = control4 as HS_Panel;
-                    if (BWEEDdjm6q(hs_Panel4.DetailsText).Length > 0)
+                    if (PlainText(hs_Panel4.DetailsText).Length > 0)
                     {
                         string elementId = "coin_slider_item_0_dtl_" + itemNumber.ToString();
-                        this.ScriptBody = this.ScriptBody + "<span id=\"" + elementId + "_html_element\" style=\"display:none;position:absolute;\" > ";
-                        this.ScriptBody = this.ScriptBody + hs_Panel4.DetailsText + "</span>";
+                        this.ItemsMarkup = this.ItemsMarkup + "<span id=\"" + elementId + "_html_element\" style=\"display:none;position:absolute;\" > ";
+                        this.ItemsMarkup = this.ItemsMarkup + hs_Panel4.DetailsText + "</span>";
                         itemNumber++;
                     }
                 }
             }
-            this.ScriptBody += "</td></tr></table></div></form>";
+            this.ItemsMarkup += "</td></tr></table></div></form>";
         }
         /// <summary>
         /// The page is written twice: once with the picture by path, and once as
@@ -410,9 +410,9 @@ namespace hoverCraft
             string page = string.Concat(new string[]
             {
                 header,
-                this.BackupPath,
+                this.PageMarkup,
                 scriptTail,
-                this.ScriptBody,
+                this.ItemsMarkup,
                 footer
             });
             string pagePath = outputFolder + "\\" + this.projectName + ".html";
