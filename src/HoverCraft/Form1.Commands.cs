@@ -166,7 +166,7 @@ namespace hoverCraft
 
         private void BeginSplitterDrag(object sender, MouseEventArgs e)
         {
-            this.IsToolbarReady = true;
+            this.IsHintSplitterDragging = true;
             // Drawing on HandlePanel is switched off with WM_SETREDRAW while the splitter is
             // dragged, so it is not repainted on every mouse move.
             SendMessage(this.HandlePanel.Handle, WM_SETREDRAW, 0, IntPtr.Zero);
@@ -176,13 +176,13 @@ namespace hoverCraft
         {
             // e.X is measured from the splitter, so dragging left (negative X) makes the panel
             // wider and dragging right makes it narrower.
-            if (this.IsToolbarReady)
+            if (this.IsHintSplitterDragging)
                 this.HandlePanel.Width -= e.X;
         }
 
         private void EndSplitterDrag(object sender, MouseEventArgs e)
         {
-            this.IsToolbarReady = false;
+            this.IsHintSplitterDragging = false;
             // EndSplitterDrag turns drawing back on; every BeginSplitterDrag needs this, or the
             // panel stays frozen.
             SendMessage(this.HandlePanel.Handle, WM_SETREDRAW, 1, IntPtr.Zero);
@@ -197,18 +197,18 @@ namespace hoverCraft
             if (this.HandlePanel.Width < 150)
             {
                 this.HandlePanel.Width = 153;
-                this.IsToolbarReady = false;
+                this.IsHintSplitterDragging = false;
             }
             // When the editor gets narrower than 150 pixels, the handle panel gives up 3 pixels to
             // give the editor more room, and the drag stops.
             if (this.htmlEditor.Width < 150)
             {
                 this.HandlePanel.Width = this.HandlePanel.Width - 3;
-                this.IsToolbarReady = false;
+                this.IsHintSplitterDragging = false;
             }
         }
 
-        private void AboutMenuItem_Click(object sender, EventArgs e)
+        private void ShowAboutOrHelp(object sender, EventArgs e)
         {
             // The panel is moved onto the form itself so it can sit above every other child
             // control.
@@ -216,9 +216,9 @@ namespace hoverCraft
             SpellPanel.BackColor = Color.WhiteSmoke;
             SpellPanel.BringToFront();
 
-            // The same overlay shows either the About text (when sent from FontMenu) or the Help
+            // The same overlay shows either the About text (when sent from AboutMenuItem) or the Help
             // text. The sizes are scaled by ScreenPixelFactor; for example 500 × 1.25 gives 625 pixels.
-            if (sender == FontMenu)
+            if (sender == AboutMenuItem)
             {
                 this.SpellPanel.Width = (int)(500 * this.ScreenPixelFactor);
                 this.SpellPanel.Height = (int)(310 * this.ScreenPixelFactor);
@@ -255,7 +255,7 @@ namespace hoverCraft
 
 
 
-        private void ShowSizeDialog(object sender, EventArgs e)
+        private void ShowHotSpotSizeDialog(object sender, EventArgs e)
         {
             // NewHSsize holds "width,height", for example "90,100", giving 90 in the width box and
             // 100 in the height box.
@@ -272,7 +272,7 @@ namespace hoverCraft
             SearchPanel.Visible = true;
         }
 
-        private void ShowBusyPanel(object sender, EventArgs e)
+        private void StartMoveAll(object sender, EventArgs e)
         {
             // Without a selected project the panel is not shown; while it is open, the menu,
             // preview and canvas are disabled.
@@ -281,7 +281,7 @@ namespace hoverCraft
                 MessageBox.Show("", "");
                 return;
             }
-            this.IsDocumentLoaded = true;
+            this.IsMovingAll = true;
             ZoomPanel.Parent = this;
             ZoomPanel.BringToFront();
             ZoomPanel.Top = StatusPanel.Top;
@@ -311,18 +311,18 @@ namespace hoverCraft
                 SearchPanel.Visible = false;
                 return;
             }
-            // Stored in the same "width,height" form that ShowSizeDialog splits on the comma.
+            // Stored in the same "width,height" form that ShowHotSpotSizeDialog splits on the comma.
             Properties.Settings.Default.NewHSsize = w.ToString() + "," + h.ToString();
             Properties.Settings.Default.Save();
             SearchPanel.Visible = false;
         }
 
-        private void UpdateDetailsMenu(object sender, EventArgs e)
+        private void OnAllCenterScreenChanged(object sender, EventArgs e)
         {
-            // While AccountMenu is checked, every hot spot showing details on hover, at centre or
-            // at screen right is switched to centre-screen display, and TableMenu is disabled.
-            TableMenu.Enabled = !AccountMenu.Checked;
-            if (AccountMenu.Checked)
+            // While AllCenterScreenMenuItem is checked, every hot spot showing details on hover, at centre or
+            // at screen right is switched to centre-screen display, and HoverMenuItem is disabled.
+            HoverMenuItem.Enabled = !AllCenterScreenMenuItem.Checked;
+            if (AllCenterScreenMenuItem.Checked)
             {
                 foreach (Control c in canvas.Controls)
                 {
@@ -372,12 +372,12 @@ namespace hoverCraft
 
         }
 
-        private void PromptToSaveChanges(object sender, EventArgs e)
+        private void OnWritePageClick(object sender, EventArgs e)
         {
-            if (HasUnsavedPages())
+            if (HasUnsavedHotSpots())
             {
                 // Yes saves and then continues, No continues without saving, and Cancel stops
-                // before ContinueAfterSavePrompt.
+                // before WritePage.
                 DialogResult answer = MessageBox.Show("", "", MessageBoxButtons.YesNoCancel);
                 if (answer == DialogResult.Yes)
                 {
@@ -388,10 +388,10 @@ namespace hoverCraft
                     return;
                 }
             }
-            ContinueAfterSavePrompt();
+            WritePage();
         }
 
-        private void SaveCurrentProject(object sender, EventArgs e)
+        private void OnLoadPackageClick(object sender, EventArgs e)
         {
             ImportProjectArchive();
         }
@@ -422,7 +422,7 @@ namespace hoverCraft
 
         }
 
-        private void ShowProjectProperties(object sender, EventArgs e)
+        private void ShareProject(object sender, EventArgs e)
         {
             try
             {

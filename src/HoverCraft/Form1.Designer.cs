@@ -10,56 +10,56 @@ namespace hoverCraft
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(hoverCraft.Form1));
             this.MainMenu = new System.Windows.Forms.MenuStrip();
             this.FileMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.EditMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.ProjectsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.FileSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.InsertMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.PrintPreviewMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.NewProjectMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ChangePictureMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ChooseFolderMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ViewSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.CloseMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.SaveMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.NextHotSpotMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.InsertSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.CutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.CopyHotSpotMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.CutSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.ExportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.DeleteProjectMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ExportSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.OpenFolderMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.ImportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.AppDataFolderMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.WindowSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.SaveAsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.SaveProjectMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.LoadPackageMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.RecentSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.RecentMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.PublishMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ExitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.WritePageMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.CreateImageMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ViewMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.FontMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.FormatBarSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.OptionsMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.AccountSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.AccountMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.OptionsSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.LanguageMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.AlignSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.PrintMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.AboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.FormatBarSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.HelpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.AccountSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.AllCenterScreenMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.OptionsSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.ShareMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.AlignSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.MoveAllMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.HotSpotSizeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.AboutSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.LinkMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.SpellCheckMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ListSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.ImageMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.DefaultFontMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.SpellSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.LargeHandlesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.PrintSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.NetworkMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.EditMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.ToolsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.DetailsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.CenterScreenMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolsSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.FormatMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.FixedMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.FixedSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.CopyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ScreenRightMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.CopySeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.TableMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.HoverMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.LeftPanel = new System.Windows.Forms.Panel();
             this.RightPanel = new System.Windows.Forms.Panel();
             this.ContentPanel = new System.Windows.Forms.Panel();
@@ -82,7 +82,7 @@ namespace hoverCraft
             this.FormattingToolbar = new System.Windows.Forms.ToolStrip();
             this.ToolbarPanel = new System.Windows.Forms.Panel();
             this.HandlePanel = new System.Windows.Forms.Panel();
-            this.FontPreviewBox = new System.Windows.Forms.TextBox();
+            this.HintTextBox = new System.Windows.Forms.TextBox();
             this.MainSplitter = new System.Windows.Forms.Splitter();
             this.ApplyButton2 = new System.Windows.Forms.Button();
             this.EditorHost = new System.Windows.Forms.Panel();
@@ -155,7 +155,7 @@ namespace hoverCraft
             this.MainMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.FileMenu,
             this.ViewMenu,
-            this.EditMenuItem});
+            this.DetailsMenu});
             this.MainMenu.Location = new System.Drawing.Point(0, 0);
             this.MainMenu.Name = StringTable.GetString(9544);
             this.MainMenu.Padding = new System.Windows.Forms.Padding(3, 3, 0, 3);
@@ -166,61 +166,61 @@ namespace hoverCraft
             // FileMenu
             // 
             this.FileMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.EditMenu,
+            this.ProjectsMenu,
             this.FileSeparator,
-            this.InsertMenu,
+            this.NewProjectMenuItem,
             this.ChooseFolderMenuItem,
             this.ViewSeparator,
-            this.CloseMenuItem,
-            this.PublishMenuItem,
             this.SaveMenuItem,
+            this.WritePageMenuItem,
+            this.NextHotSpotMenuItem,
             this.InsertSeparator,
-            this.CutMenuItem,
+            this.CopyHotSpotMenuItem,
             this.CutSeparator,
-            this.ExportMenuItem,
+            this.DeleteProjectMenuItem,
             this.ExportSeparator,
             this.OpenFolderMenuItem,
-            this.ImportMenuItem,
+            this.AppDataFolderMenuItem,
             this.WindowSeparator,
             this.SaveAsMenuItem,
-            this.SaveProjectMenuItem,
+            this.LoadPackageMenuItem,
             this.CreateImageMenuItem,
             this.RecentSeparator,
-            this.RecentMenuItem});
+            this.ExitMenuItem});
             this.FileMenu.Name = StringTable.GetString(7978);
             this.FileMenu.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.F | System.Windows.Forms.Keys.Alt)));
             this.FileMenu.Size = new System.Drawing.Size(40, 22);
             this.FileMenu.Text = StringTable.GetString(9568);
             this.FileMenu.DropDownClosed += new System.EventHandler(this.OnNoOpLoad);
             // 
-            // EditMenu
+            // ProjectsMenu
             // 
-            this.EditMenu.Name = StringTable.GetString(9580);
-            this.EditMenu.Size = new System.Drawing.Size(270, 22);
-            this.EditMenu.Text = StringTable.GetString(9626);
-            this.EditMenu.MouseEnter += new System.EventHandler(this.OnRecentMenuOpening);
+            this.ProjectsMenu.Name = StringTable.GetString(9580);
+            this.ProjectsMenu.Size = new System.Drawing.Size(270, 22);
+            this.ProjectsMenu.Text = StringTable.GetString(9626);
+            this.ProjectsMenu.MouseEnter += new System.EventHandler(this.OnProjectsMenuOpening);
             // 
             // FileSeparator
             // 
             this.FileSeparator.Name = StringTable.GetString(9654);
             this.FileSeparator.Size = new System.Drawing.Size(267, 6);
             // 
-            // InsertMenu
+            // NewProjectMenuItem
             // 
-            this.InsertMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.PrintPreviewMenuItem});
-            this.InsertMenu.Name = StringTable.GetString(9696);
-            this.InsertMenu.Size = new System.Drawing.Size(270, 22);
-            this.InsertMenu.Text = StringTable.GetString(9754);
-            this.InsertMenu.Click += new System.EventHandler(this.HideMenuAndRefresh);
+            this.NewProjectMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ChangePictureMenuItem});
+            this.NewProjectMenuItem.Name = StringTable.GetString(9696);
+            this.NewProjectMenuItem.Size = new System.Drawing.Size(270, 22);
+            this.NewProjectMenuItem.Text = StringTable.GetString(9754);
+            this.NewProjectMenuItem.Click += new System.EventHandler(this.OnNewProjectClick);
             // 
-            // PrintPreviewMenuItem
+            // ChangePictureMenuItem
             // 
-            this.PrintPreviewMenuItem.Enabled = false;
-            this.PrintPreviewMenuItem.Name = StringTable.GetString(9780);
-            this.PrintPreviewMenuItem.Size = new System.Drawing.Size(217, 22);
-            this.PrintPreviewMenuItem.Text = StringTable.GetString(9854);
-            this.PrintPreviewMenuItem.Click += new System.EventHandler(this.OnNewDocumentClick);
+            this.ChangePictureMenuItem.Enabled = false;
+            this.ChangePictureMenuItem.Name = StringTable.GetString(9780);
+            this.ChangePictureMenuItem.Size = new System.Drawing.Size(217, 22);
+            this.ChangePictureMenuItem.Text = StringTable.GetString(9854);
+            this.ChangePictureMenuItem.Click += new System.EventHandler(this.OnChangePictureClick);
             // 
             // ChooseFolderMenuItem
             // 
@@ -236,43 +236,43 @@ namespace hoverCraft
             this.ViewSeparator.Name = StringTable.GetString(10230);
             this.ViewSeparator.Size = new System.Drawing.Size(267, 6);
             // 
-            // CloseMenuItem
-            // 
-            this.CloseMenuItem.Enabled = false;
-            this.CloseMenuItem.Name = StringTable.GetString(10272);
-            this.CloseMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.S | System.Windows.Forms.Keys.Control)));
-            this.CloseMenuItem.Size = new System.Drawing.Size(270, 22);
-            this.CloseMenuItem.Text = StringTable.GetString(10332);
-            this.CloseMenuItem.Click += new System.EventHandler(this.OnSaveClick);
-            // 
-            // PublishMenuItem
-            // 
-            this.PublishMenuItem.Enabled = false;
-            this.PublishMenuItem.Name = "PublishMenuItem";
-            this.PublishMenuItem.Size = new System.Drawing.Size(270, 22);
-            this.PublishMenuItem.Text = "Write the HTML Page";
-            this.PublishMenuItem.Click += new System.EventHandler(this.PromptToSaveChanges);
-            // 
             // SaveMenuItem
             // 
             this.SaveMenuItem.Enabled = false;
-            this.SaveMenuItem.Name = StringTable.GetString(10360);
+            this.SaveMenuItem.Name = StringTable.GetString(10272);
+            this.SaveMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.S | System.Windows.Forms.Keys.Control)));
             this.SaveMenuItem.Size = new System.Drawing.Size(270, 22);
-            this.SaveMenuItem.Text = StringTable.GetString(10424);
-            this.SaveMenuItem.Click += new System.EventHandler(this.OnMoveNextClick);
+            this.SaveMenuItem.Text = StringTable.GetString(10332);
+            this.SaveMenuItem.Click += new System.EventHandler(this.OnSaveClick);
+            // 
+            // WritePageMenuItem
+            // 
+            this.WritePageMenuItem.Enabled = false;
+            this.WritePageMenuItem.Name = "WritePageMenuItem";
+            this.WritePageMenuItem.Size = new System.Drawing.Size(270, 22);
+            this.WritePageMenuItem.Text = "Write the HTML Page";
+            this.WritePageMenuItem.Click += new System.EventHandler(this.OnWritePageClick);
+            // 
+            // NextHotSpotMenuItem
+            // 
+            this.NextHotSpotMenuItem.Enabled = false;
+            this.NextHotSpotMenuItem.Name = StringTable.GetString(10360);
+            this.NextHotSpotMenuItem.Size = new System.Drawing.Size(270, 22);
+            this.NextHotSpotMenuItem.Text = StringTable.GetString(10424);
+            this.NextHotSpotMenuItem.Click += new System.EventHandler(this.OnNextHotSpotClick);
             // 
             // InsertSeparator
             // 
             this.InsertSeparator.Name = StringTable.GetString(10458);
             this.InsertSeparator.Size = new System.Drawing.Size(267, 6);
             // 
-            // CutMenuItem
+            // CopyHotSpotMenuItem
             // 
-            this.CutMenuItem.Name = StringTable.GetString(10500);
-            this.CutMenuItem.Size = new System.Drawing.Size(270, 22);
-            this.CutMenuItem.Text = StringTable.GetString(10576);
-            this.CutMenuItem.Visible = false;
-            this.CutMenuItem.Click += new System.EventHandler(this.OnCopyItemClick);
+            this.CopyHotSpotMenuItem.Name = StringTable.GetString(10500);
+            this.CopyHotSpotMenuItem.Size = new System.Drawing.Size(270, 22);
+            this.CopyHotSpotMenuItem.Text = StringTable.GetString(10576);
+            this.CopyHotSpotMenuItem.Visible = false;
+            this.CopyHotSpotMenuItem.Click += new System.EventHandler(this.OnCopyHotSpotClick);
             // 
             // CutSeparator
             // 
@@ -280,14 +280,14 @@ namespace hoverCraft
             this.CutSeparator.Size = new System.Drawing.Size(267, 6);
             this.CutSeparator.Visible = false;
             // 
-            // ExportMenuItem
+            // DeleteProjectMenuItem
             // 
-            this.ExportMenuItem.Enabled = false;
-            this.ExportMenuItem.Name = StringTable.GetString(10668);
-            this.ExportMenuItem.Size = new System.Drawing.Size(270, 22);
-            this.ExportMenuItem.Text = StringTable.GetString(10732);
-            this.ExportMenuItem.ToolTipText = StringTable.GetString(10792);
-            this.ExportMenuItem.Click += new System.EventHandler(this.DeleteProject);
+            this.DeleteProjectMenuItem.Enabled = false;
+            this.DeleteProjectMenuItem.Name = StringTable.GetString(10668);
+            this.DeleteProjectMenuItem.Size = new System.Drawing.Size(270, 22);
+            this.DeleteProjectMenuItem.Text = StringTable.GetString(10732);
+            this.DeleteProjectMenuItem.ToolTipText = StringTable.GetString(10792);
+            this.DeleteProjectMenuItem.Click += new System.EventHandler(this.DeleteProject);
             // 
             // ExportSeparator
             // 
@@ -301,12 +301,12 @@ namespace hoverCraft
             this.OpenFolderMenuItem.Text = StringTable.GetString(10962);
             this.OpenFolderMenuItem.Click += new System.EventHandler(this.OpenProjectFolder);
             // 
-            // ImportMenuItem
+            // AppDataFolderMenuItem
             // 
-            this.ImportMenuItem.Name = StringTable.GetString(11006);
-            this.ImportMenuItem.Size = new System.Drawing.Size(270, 22);
-            this.ImportMenuItem.Text = StringTable.GetString(11080);
-            this.ImportMenuItem.Click += new System.EventHandler(this.OpenAppDataFolder);
+            this.AppDataFolderMenuItem.Name = StringTable.GetString(11006);
+            this.AppDataFolderMenuItem.Size = new System.Drawing.Size(270, 22);
+            this.AppDataFolderMenuItem.Text = StringTable.GetString(11080);
+            this.AppDataFolderMenuItem.Click += new System.EventHandler(this.OpenAppDataFolder);
             // 
             // WindowSeparator
             // 
@@ -321,12 +321,12 @@ namespace hoverCraft
             this.SaveAsMenuItem.Text = StringTable.GetString(11238);
             this.SaveAsMenuItem.Click += new System.EventHandler(this.btnCopyTheme_Click);
             // 
-            // SaveProjectMenuItem
+            // LoadPackageMenuItem
             // 
-            this.SaveProjectMenuItem.Name = StringTable.GetString(11280);
-            this.SaveProjectMenuItem.Size = new System.Drawing.Size(270, 22);
-            this.SaveProjectMenuItem.Text = StringTable.GetString(11344);
-            this.SaveProjectMenuItem.Click += new System.EventHandler(this.SaveCurrentProject);
+            this.LoadPackageMenuItem.Name = StringTable.GetString(11280);
+            this.LoadPackageMenuItem.Size = new System.Drawing.Size(270, 22);
+            this.LoadPackageMenuItem.Text = StringTable.GetString(11344);
+            this.LoadPackageMenuItem.Click += new System.EventHandler(this.OnLoadPackageClick);
             // 
             // CreateImageMenuItem
             // 
@@ -340,32 +340,32 @@ namespace hoverCraft
             this.RecentSeparator.Name = StringTable.GetString(11376);
             this.RecentSeparator.Size = new System.Drawing.Size(267, 6);
             // 
-            // RecentMenuItem
+            // ExitMenuItem
             // 
-            this.RecentMenuItem.Name = StringTable.GetString(11420);
-            this.RecentMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.X | System.Windows.Forms.Keys.Alt)));
-            this.RecentMenuItem.Size = new System.Drawing.Size(270, 22);
-            this.RecentMenuItem.Text = StringTable.GetString(11466);
-            this.RecentMenuItem.Click += new System.EventHandler(this.OnExitClick);
+            this.ExitMenuItem.Name = StringTable.GetString(11420);
+            this.ExitMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.X | System.Windows.Forms.Keys.Alt)));
+            this.ExitMenuItem.Size = new System.Drawing.Size(270, 22);
+            this.ExitMenuItem.Text = StringTable.GetString(11466);
+            this.ExitMenuItem.Click += new System.EventHandler(this.OnExitClick);
             // 
             // ViewMenu
             // 
             this.ViewMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.FontMenu,
-            this.FormatBarSeparator,
-            this.OptionsMenu,
-            this.AccountSeparator,
-            this.AccountMenu,
-            this.OptionsSeparator,
-            this.LanguageMenu,
-            this.AlignSeparator,
-            this.PrintMenuItem,
             this.AboutMenuItem,
+            this.FormatBarSeparator,
+            this.HelpMenuItem,
+            this.AccountSeparator,
+            this.AllCenterScreenMenuItem,
+            this.OptionsSeparator,
+            this.ShareMenuItem,
+            this.AlignSeparator,
+            this.MoveAllMenuItem,
+            this.HotSpotSizeMenuItem,
             this.AboutSeparator,
             this.LinkMenu,
             this.SpellCheckMenuItem,
             this.ListSeparator,
-            this.ImageMenu,
+            this.DefaultFontMenuItem,
             this.SpellSeparator,
             this.LargeHandlesMenuItem,
             this.PrintSeparator,
@@ -374,71 +374,71 @@ namespace hoverCraft
             this.ViewMenu.Size = new System.Drawing.Size(48, 22);
             this.ViewMenu.Text = StringTable.GetString(11524);
             // 
-            // FontMenu
+            // AboutMenuItem
             // 
-            this.FontMenu.Name = StringTable.GetString(11536);
-            this.FontMenu.Size = new System.Drawing.Size(340, 22);
-            this.FontMenu.Text = StringTable.GetString(11584);
-            this.FontMenu.Click += new System.EventHandler(this.AboutMenuItem_Click);
+            this.AboutMenuItem.Name = StringTable.GetString(11536);
+            this.AboutMenuItem.Size = new System.Drawing.Size(340, 22);
+            this.AboutMenuItem.Text = StringTable.GetString(11584);
+            this.AboutMenuItem.Click += new System.EventHandler(this.ShowAboutOrHelp);
             // 
             // FormatBarSeparator
             // 
             this.FormatBarSeparator.Name = StringTable.GetString(11598);
             this.FormatBarSeparator.Size = new System.Drawing.Size(337, 6);
             // 
-            // OptionsMenu
+            // HelpMenuItem
             // 
-            this.OptionsMenu.Name = StringTable.GetString(11640);
-            this.OptionsMenu.Size = new System.Drawing.Size(340, 22);
-            this.OptionsMenu.Text = StringTable.GetString(11688);
-            this.OptionsMenu.Click += new System.EventHandler(this.AboutMenuItem_Click);
+            this.HelpMenuItem.Name = StringTable.GetString(11640);
+            this.HelpMenuItem.Size = new System.Drawing.Size(340, 22);
+            this.HelpMenuItem.Text = StringTable.GetString(11688);
+            this.HelpMenuItem.Click += new System.EventHandler(this.ShowAboutOrHelp);
             // 
             // AccountSeparator
             // 
             this.AccountSeparator.Name = StringTable.GetString(11700);
             this.AccountSeparator.Size = new System.Drawing.Size(337, 6);
             // 
-            // AccountMenu
+            // AllCenterScreenMenuItem
             // 
-            this.AccountMenu.Checked = true;
-            this.AccountMenu.CheckOnClick = true;
-            this.AccountMenu.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.AccountMenu.Name = StringTable.GetString(11744);
-            this.AccountMenu.Size = new System.Drawing.Size(340, 22);
-            this.AccountMenu.Text = StringTable.GetString(11816);
-            this.AccountMenu.CheckedChanged += new System.EventHandler(this.UpdateDetailsMenu);
+            this.AllCenterScreenMenuItem.Checked = true;
+            this.AllCenterScreenMenuItem.CheckOnClick = true;
+            this.AllCenterScreenMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.AllCenterScreenMenuItem.Name = StringTable.GetString(11744);
+            this.AllCenterScreenMenuItem.Size = new System.Drawing.Size(340, 22);
+            this.AllCenterScreenMenuItem.Text = StringTable.GetString(11816);
+            this.AllCenterScreenMenuItem.CheckedChanged += new System.EventHandler(this.OnAllCenterScreenChanged);
             // 
             // OptionsSeparator
             // 
             this.OptionsSeparator.Name = StringTable.GetString(11896);
             this.OptionsSeparator.Size = new System.Drawing.Size(337, 6);
             // 
-            // LanguageMenu
+            // ShareMenuItem
             // 
-            this.LanguageMenu.Name = StringTable.GetString(11938);
-            this.LanguageMenu.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.M | System.Windows.Forms.Keys.Control)));
-            this.LanguageMenu.Size = new System.Drawing.Size(340, 22);
-            this.LanguageMenu.Text = StringTable.GetString(11992);
-            this.LanguageMenu.Click += new System.EventHandler(this.ShowProjectProperties);
+            this.ShareMenuItem.Name = StringTable.GetString(11938);
+            this.ShareMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.M | System.Windows.Forms.Keys.Control)));
+            this.ShareMenuItem.Size = new System.Drawing.Size(340, 22);
+            this.ShareMenuItem.Text = StringTable.GetString(11992);
+            this.ShareMenuItem.Click += new System.EventHandler(this.ShareProject);
             // 
             // AlignSeparator
             // 
             this.AlignSeparator.Name = StringTable.GetString(12044);
             this.AlignSeparator.Size = new System.Drawing.Size(337, 6);
             // 
-            // PrintMenuItem
+            // MoveAllMenuItem
             // 
-            this.PrintMenuItem.Name = StringTable.GetString(12086);
-            this.PrintMenuItem.Size = new System.Drawing.Size(340, 22);
-            this.PrintMenuItem.Text = StringTable.GetString(12154);
-            this.PrintMenuItem.Click += new System.EventHandler(this.ShowBusyPanel);
+            this.MoveAllMenuItem.Name = StringTable.GetString(12086);
+            this.MoveAllMenuItem.Size = new System.Drawing.Size(340, 22);
+            this.MoveAllMenuItem.Text = StringTable.GetString(12154);
+            this.MoveAllMenuItem.Click += new System.EventHandler(this.StartMoveAll);
             // 
-            // AboutMenuItem
+            // HotSpotSizeMenuItem
             // 
-            this.AboutMenuItem.Name = StringTable.GetString(12192);
-            this.AboutMenuItem.Size = new System.Drawing.Size(340, 22);
-            this.AboutMenuItem.Text = StringTable.GetString(12272);
-            this.AboutMenuItem.Click += new System.EventHandler(this.ShowSizeDialog);
+            this.HotSpotSizeMenuItem.Name = StringTable.GetString(12192);
+            this.HotSpotSizeMenuItem.Size = new System.Drawing.Size(340, 22);
+            this.HotSpotSizeMenuItem.Text = StringTable.GetString(12272);
+            this.HotSpotSizeMenuItem.Click += new System.EventHandler(this.ShowHotSpotSizeDialog);
             // 
             // AboutSeparator
             // 
@@ -468,12 +468,12 @@ namespace hoverCraft
             this.ListSeparator.Name = StringTable.GetString(12594);
             this.ListSeparator.Size = new System.Drawing.Size(337, 6);
             // 
-            // ImageMenu
+            // DefaultFontMenuItem
             // 
-            this.ImageMenu.Name = StringTable.GetString(12636);
-            this.ImageMenu.Size = new System.Drawing.Size(340, 22);
-            this.ImageMenu.Text = StringTable.GetString(12702);
-            this.ImageMenu.Click += new System.EventHandler(this.ShowCenteredOverlay);
+            this.DefaultFontMenuItem.Name = StringTable.GetString(12636);
+            this.DefaultFontMenuItem.Size = new System.Drawing.Size(340, 22);
+            this.DefaultFontMenuItem.Text = StringTable.GetString(12702);
+            this.DefaultFontMenuItem.Click += new System.EventHandler(this.ShowDefaultFontPanel);
             // 
             // SpellSeparator
             // 
@@ -502,77 +502,77 @@ namespace hoverCraft
             this.NetworkMenuItem.Visible = false;
             this.NetworkMenuItem.CheckedChanged += new System.EventHandler(this.OnNoOpClick);
             // 
-            // EditMenuItem
+            // DetailsMenu
             // 
-            this.EditMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.ToolsMenu,
+            this.DetailsMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.CenterScreenMenuItem,
             this.ToolsSeparator,
-            this.FormatMenu,
+            this.FixedMenuItem,
             this.FixedSeparator,
-            this.CopyMenuItem,
+            this.ScreenRightMenuItem,
             this.CopySeparator,
-            this.TableMenu});
-            this.EditMenuItem.Enabled = false;
-            this.EditMenuItem.ForeColor = System.Drawing.Color.Blue;
-            this.EditMenuItem.Name = StringTable.GetString(13126);
-            this.EditMenuItem.Size = new System.Drawing.Size(120, 22);
-            this.EditMenuItem.Text = StringTable.GetString(13190);
-            this.EditMenuItem.DropDownOpening += new System.EventHandler(this.LoadPanelOptionChecks);
+            this.HoverMenuItem});
+            this.DetailsMenu.Enabled = false;
+            this.DetailsMenu.ForeColor = System.Drawing.Color.Blue;
+            this.DetailsMenu.Name = StringTable.GetString(13126);
+            this.DetailsMenu.Size = new System.Drawing.Size(120, 22);
+            this.DetailsMenu.Text = StringTable.GetString(13190);
+            this.DetailsMenu.DropDownOpening += new System.EventHandler(this.LoadPanelOptionChecks);
             // 
-            // ToolsMenu
+            // CenterScreenMenuItem
             // 
-            this.ToolsMenu.Checked = true;
-            this.ToolsMenu.CheckOnClick = true;
-            this.ToolsMenu.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.ToolsMenu.Name = StringTable.GetString(13228);
-            this.ToolsMenu.Size = new System.Drawing.Size(265, 22);
-            this.ToolsMenu.Text = StringTable.GetString(13296);
-            this.ToolsMenu.ToolTipText = StringTable.GetString(13334);
-            this.ToolsMenu.CheckedChanged += new System.EventHandler(this.OnCenterScreenCheckChanged);
-            this.ToolsMenu.Click += new System.EventHandler(this.OnMenuItemSelected);
+            this.CenterScreenMenuItem.Checked = true;
+            this.CenterScreenMenuItem.CheckOnClick = true;
+            this.CenterScreenMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.CenterScreenMenuItem.Name = StringTable.GetString(13228);
+            this.CenterScreenMenuItem.Size = new System.Drawing.Size(265, 22);
+            this.CenterScreenMenuItem.Text = StringTable.GetString(13296);
+            this.CenterScreenMenuItem.ToolTipText = StringTable.GetString(13334);
+            this.CenterScreenMenuItem.CheckedChanged += new System.EventHandler(this.OnCenterScreenCheckChanged);
+            this.CenterScreenMenuItem.Click += new System.EventHandler(this.OnMenuItemSelected);
             // 
             // ToolsSeparator
             // 
             this.ToolsSeparator.Name = StringTable.GetString(13398);
             this.ToolsSeparator.Size = new System.Drawing.Size(262, 6);
             // 
-            // FormatMenu
+            // FixedMenuItem
             // 
-            this.FormatMenu.CheckOnClick = true;
-            this.FormatMenu.Name = StringTable.GetString(13442);
-            this.FormatMenu.Size = new System.Drawing.Size(265, 22);
-            this.FormatMenu.Text = StringTable.GetString(13490);
-            this.FormatMenu.ToolTipText = StringTable.GetString(13524);
-            this.FormatMenu.CheckedChanged += new System.EventHandler(this.OnFixedCheckChanged);
-            this.FormatMenu.Click += new System.EventHandler(this.OnMenuItemSelected);
+            this.FixedMenuItem.CheckOnClick = true;
+            this.FixedMenuItem.Name = StringTable.GetString(13442);
+            this.FixedMenuItem.Size = new System.Drawing.Size(265, 22);
+            this.FixedMenuItem.Text = StringTable.GetString(13490);
+            this.FixedMenuItem.ToolTipText = StringTable.GetString(13524);
+            this.FixedMenuItem.CheckedChanged += new System.EventHandler(this.OnFixedCheckChanged);
+            this.FixedMenuItem.Click += new System.EventHandler(this.OnMenuItemSelected);
             // 
             // FixedSeparator
             // 
             this.FixedSeparator.Name = StringTable.GetString(13720);
             this.FixedSeparator.Size = new System.Drawing.Size(262, 6);
             // 
-            // CopyMenuItem
+            // ScreenRightMenuItem
             // 
-            this.CopyMenuItem.Name = StringTable.GetString(13764);
-            this.CopyMenuItem.Size = new System.Drawing.Size(265, 22);
-            this.CopyMenuItem.Text = StringTable.GetString(13830);
-            this.CopyMenuItem.CheckedChanged += new System.EventHandler(this.OnScreenRightCheckChanged);
-            this.CopyMenuItem.Click += new System.EventHandler(this.OnMenuItemSelected);
+            this.ScreenRightMenuItem.Name = StringTable.GetString(13764);
+            this.ScreenRightMenuItem.Size = new System.Drawing.Size(265, 22);
+            this.ScreenRightMenuItem.Text = StringTable.GetString(13830);
+            this.ScreenRightMenuItem.CheckedChanged += new System.EventHandler(this.OnScreenRightCheckChanged);
+            this.ScreenRightMenuItem.Click += new System.EventHandler(this.OnMenuItemSelected);
             // 
             // CopySeparator
             // 
             this.CopySeparator.Name = StringTable.GetString(13866);
             this.CopySeparator.Size = new System.Drawing.Size(262, 6);
             // 
-            // TableMenu
+            // HoverMenuItem
             // 
-            this.TableMenu.CheckOnClick = true;
-            this.TableMenu.Name = StringTable.GetString(13910);
-            this.TableMenu.Size = new System.Drawing.Size(265, 22);
-            this.TableMenu.Text = StringTable.GetString(13988);
-            this.TableMenu.ToolTipText = StringTable.GetString(14044);
-            this.TableMenu.CheckedChanged += new System.EventHandler(this.OnHoverCheckChanged);
-            this.TableMenu.Click += new System.EventHandler(this.OnMenuItemSelected);
+            this.HoverMenuItem.CheckOnClick = true;
+            this.HoverMenuItem.Name = StringTable.GetString(13910);
+            this.HoverMenuItem.Size = new System.Drawing.Size(265, 22);
+            this.HoverMenuItem.Text = StringTable.GetString(13988);
+            this.HoverMenuItem.ToolTipText = StringTable.GetString(14044);
+            this.HoverMenuItem.CheckedChanged += new System.EventHandler(this.OnHoverCheckChanged);
+            this.HoverMenuItem.Click += new System.EventHandler(this.OnMenuItemSelected);
             // 
             // LeftPanel
             // 
@@ -689,7 +689,7 @@ namespace hoverCraft
             this.HintLabel.TabIndex = 101;
             this.HintLabel.Text = StringTable.GetString(14324);
             this.HintTooltip.SetToolTip(this.HintLabel, StringTable.GetString(14332));
-            this.HintLabel.Click += new System.EventHandler(this.OnDeleteItemClick);
+            this.HintLabel.Click += new System.EventHandler(this.OnDeleteHotSpotClick);
             // 
             // PreviewButton
             // 
@@ -735,7 +735,7 @@ namespace hoverCraft
             this.PreviewButton.ToolTipStyle = Namtuk.MyCommandButtonNET.emTooltipStyle.Classic;
             this.PreviewButton.ToolTipText = StringTable.GetString(14424);
             this.PreviewButton.UseVisualStyleBackColor = false;
-            this.PreviewButton.Click += new System.EventHandler(this.OnMovePreviousClick);
+            this.PreviewButton.Click += new System.EventHandler(this.OnAddHotSpotClick);
             // 
             // CloseLabel
             // 
@@ -750,7 +750,7 @@ namespace hoverCraft
             this.CloseLabel.TabIndex = 86;
             this.CloseLabel.Text = StringTable.GetString(14474);
             this.HintTooltip.SetToolTip(this.CloseLabel, StringTable.GetString(14494));
-            this.CloseLabel.Click += new System.EventHandler(this.OnCloseRequested);
+            this.CloseLabel.Click += new System.EventHandler(this.OnColorClick);
             // 
             // LinkCheckBox
             // 
@@ -780,7 +780,7 @@ namespace hoverCraft
             this.DetailsCheckBox.TextAlign = System.Drawing.ContentAlignment.TopLeft;
             this.HintTooltip.SetToolTip(this.DetailsCheckBox, StringTable.GetString(14808));
             this.DetailsCheckBox.UseVisualStyleBackColor = false;
-            this.DetailsCheckBox.CheckedChanged += new System.EventHandler(this.cbEditors_CheckedChanged);
+            this.DetailsCheckBox.CheckedChanged += new System.EventHandler(this.BorderCheckBox_CheckedChanged);
             // 
             // TitleLabel
             // 
@@ -805,7 +805,7 @@ namespace hoverCraft
             this.PositionLabel.TabIndex = 88;
             this.PositionLabel.Text = StringTable.GetString(14878);
             this.HintTooltip.SetToolTip(this.PositionLabel, StringTable.GetString(14898));
-            this.PositionLabel.Click += new System.EventHandler(this.OnCloseRequested);
+            this.PositionLabel.Click += new System.EventHandler(this.OnColorClick);
             // 
             // HtmlTitleTextBox
             // 
@@ -827,7 +827,7 @@ namespace hoverCraft
             this.LogoBox.TabIndex = 107;
             this.LogoBox.TabStop = false;
             this.HintTooltip.SetToolTip(this.LogoBox, StringTable.GetString(14332));
-            this.LogoBox.Click += new System.EventHandler(this.OnDeleteItemClick);
+            this.LogoBox.Click += new System.EventHandler(this.OnDeleteHotSpotClick);
             // 
             // SpinData
             // 
@@ -878,7 +878,7 @@ namespace hoverCraft
             this.EditButton.ToolTipStyle = Namtuk.MyCommandButtonNET.emTooltipStyle.Classic;
             this.EditButton.ToolTipText = StringTable.GetString(15144);
             this.EditButton.UseVisualStyleBackColor = false;
-            this.EditButton.Click += new System.EventHandler(this.PromptToSaveChanges);
+            this.EditButton.Click += new System.EventHandler(this.OnWritePageClick);
             // 
             // StatusPanel
             // 
@@ -971,7 +971,7 @@ namespace hoverCraft
             this.htmlEditor.DoubleClick += new System.EventHandler<SpiceLogic.HtmlEditorControl.Domain.BOs.EditorEventArgs.EditorMouseEventArgs>(this.SelectWordAtCaret);
             this.htmlEditor.KeyDown += new System.EventHandler<SpiceLogic.HtmlEditorControl.Domain.BOs.EditorEventArgs.EditorKeyEventArgs>(this.OnEditorKeyDown);
             this.htmlEditor.SizeChanged += new System.EventHandler(this.EnforceMinimumWidths);
-            this.htmlEditor.Enter += new System.EventHandler(this.OnPanelSelectionChanged);
+            this.htmlEditor.Enter += new System.EventHandler(this.OnEditorEnter);
             this.htmlEditor.Validated += new System.EventHandler(this.OnEditorValidating);
             // 
             // FormattingToolbar
@@ -1003,7 +1003,7 @@ namespace hoverCraft
             // 
             this.HandlePanel.BackColor = System.Drawing.Color.White;
             this.HandlePanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.HandlePanel.Controls.Add(this.FontPreviewBox);
+            this.HandlePanel.Controls.Add(this.HintTextBox);
             this.HandlePanel.Dock = System.Windows.Forms.DockStyle.Right;
             this.HandlePanel.Location = new System.Drawing.Point(624, 0);
             this.HandlePanel.Name = StringTable.GetString(16110);
@@ -1011,17 +1011,17 @@ namespace hoverCraft
             this.HandlePanel.TabIndex = 1;
             this.HandlePanel.Click += new System.EventHandler(this.CommitAndFinishEditing);
             // 
-            // FontPreviewBox
+            // HintTextBox
             // 
-            this.FontPreviewBox.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.FontPreviewBox.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.FontPreviewBox.Location = new System.Drawing.Point(0, 0);
-            this.FontPreviewBox.Multiline = true;
-            this.FontPreviewBox.Name = StringTable.GetString(16130);
-            this.FontPreviewBox.Size = new System.Drawing.Size(378, 203);
-            this.FontPreviewBox.TabIndex = 0;
-            this.FontPreviewBox.Click += new System.EventHandler(this.PrepareHintBoxForInput);
-            this.FontPreviewBox.Validated += new System.EventHandler(this.SaveHintText);
+            this.HintTextBox.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.HintTextBox.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.HintTextBox.Location = new System.Drawing.Point(0, 0);
+            this.HintTextBox.Multiline = true;
+            this.HintTextBox.Name = StringTable.GetString(16130);
+            this.HintTextBox.Size = new System.Drawing.Size(378, 203);
+            this.HintTextBox.TabIndex = 0;
+            this.HintTextBox.Click += new System.EventHandler(this.PrepareHintBoxForInput);
+            this.HintTextBox.Validated += new System.EventHandler(this.SaveHintText);
             // 
             // MainSplitter
             // 
@@ -1343,7 +1343,7 @@ namespace hoverCraft
             this.ZoomInButton.TextOffset = new System.Drawing.Point(0, 0);
             this.ZoomInButton.ToolTipStyle = Namtuk.MyCommandButtonNET.emTooltipStyle.Classic;
             this.ZoomInButton.UseVisualStyleBackColor = false;
-            this.ZoomInButton.Click += new System.EventHandler(this.HideOverlay);
+            this.ZoomInButton.Click += new System.EventHandler(this.HideDefaultFontPanel);
             // 
             // ZoomOutButton
             // 
@@ -1507,7 +1507,7 @@ namespace hoverCraft
             this.NewButton.ToolTipStyle = Namtuk.MyCommandButtonNET.emTooltipStyle.Classic;
             this.NewButton.ToolTipText = StringTable.GetString(17706);
             this.NewButton.UseVisualStyleBackColor = false;
-            this.NewButton.Click += new System.EventHandler(this.OpenSearchInBrowser);
+            this.NewButton.Click += new System.EventHandler(this.ViewPageInBrowser);
             // 
             // DeleteButton
             // 

@@ -67,13 +67,13 @@ namespace hoverCraft
                 {
                     // Near an edge of the parent, the cursor is pushed 2 pixels back inward so the
                     // handle stays within the parent's bounds.
-                    if (Form1.ResizeHandles[Form1.HandleOffsetY].Left <= 1)
+                    if (Form1.ResizeHandles[Form1.TopLeftHandle].Left <= 1)
                         Cursor.Position = new System.Drawing.Point(Cursor.Position.X + 2, Cursor.Position.Y);
-                    if (Form1.ResizeHandles[Form1.HandleOffsetY].Top <= 1)
+                    if (Form1.ResizeHandles[Form1.TopLeftHandle].Top <= 1)
                         Cursor.Position = new System.Drawing.Point(Cursor.Position.X, Cursor.Position.Y + 2);
-                    if (Form1.ResizeHandles[Form1.LastMouseY].Bottom >= this.Parent.Height - 2)
+                    if (Form1.ResizeHandles[Form1.BottomRightHandle].Bottom >= this.Parent.Height - 2)
                         Cursor.Position = new System.Drawing.Point(Cursor.Position.X, Cursor.Position.Y - 2);
-                    if (Form1.ResizeHandles[Form1.LastMouseY].Left >= this.Parent.Width - 10)
+                    if (Form1.ResizeHandles[Form1.BottomRightHandle].Left >= this.Parent.Width - 10)
                         Cursor.Position = new System.Drawing.Point(Cursor.Position.X - 2, Cursor.Position.Y);
                 }
                 else

@@ -38,7 +38,7 @@ namespace hoverCraft
 
     private void OnCanvasMouseUp(object sender, MouseEventArgs e)
     {
-      this.isDragging = false;
+      this.isDraggingCanvas = false;
       this.canvas.Cursor = Cursors.Default;
       // After a drag ends, the canvas panel is resized so the moved region stays inside it.
       this.FitPanelToControls();
@@ -48,7 +48,7 @@ namespace hoverCraft
     {
       // Changes raised while a document is loading do not mark panels dirty or force a minimum
       // size.
-      if (this.IsDocumentLoaded)
+      if (this.IsMovingAll)
         return;
       Form1.HS_Panel hsPanel = sender as Form1.HS_Panel;
       hsPanel.NeedsSaving = true;
@@ -68,9 +68,9 @@ namespace hoverCraft
       Form1.SelectedControl = (Control) null;
       // Hides all nine handles along with clearing the selection, so no handle is left behind on
       // an unselected region.
-      Form1.ResizeHandles[Form1.HandleOffsetY].Visible = Form1.ResizeHandles[Form1.MinimumWidth].Visible = Form1.ResizeHandles[Form1.MinimumHeight].Visible = Form1.ResizeHandles[Form1.EastIndex].Visible = false;
-      Form1.ResizeHandles[Form1.LastMouseY].Visible = Form1.ResizeHandles[Form1.ResizeStartY].Visible = Form1.ResizeHandles[Form1.ResizeStartX].Visible = Form1.ResizeHandles[Form1.ResizeOriginWidth].Visible = false;
-      Form1.ResizeHandles[Form1.CenterIndex].Visible = false;
+      Form1.ResizeHandles[Form1.TopLeftHandle].Visible = Form1.ResizeHandles[Form1.TopHandle].Visible = Form1.ResizeHandles[Form1.TopRightHandle].Visible = Form1.ResizeHandles[Form1.RightHandle].Visible = false;
+      Form1.ResizeHandles[Form1.BottomRightHandle].Visible = Form1.ResizeHandles[Form1.BottomLeftHandle].Visible = Form1.ResizeHandles[Form1.BottomHandle].Visible = Form1.ResizeHandles[Form1.LeftHandle].Visible = false;
+      Form1.ResizeHandles[Form1.MoveHandle].Visible = false;
     }
 
     /// <summary>
@@ -87,14 +87,14 @@ namespace hoverCraft
         Form1.ResizeHandles[index].Tag = (object) index.ToString();
         Form1.ResizeHandles[index].Name = "handle" + index.ToString();
       }
-      Form1.ResizeHandles[Form1.EastIndex].Cursor = Form1.ResizeHandles[Form1.ResizeOriginWidth].Cursor = Cursors.SizeWE;
-      Form1.ResizeHandles[Form1.HandleOffsetY].Cursor = Form1.ResizeHandles[Form1.LastMouseY].Cursor = Cursors.SizeNWSE;
-      Form1.ResizeHandles[Form1.MinimumHeight].Cursor = Form1.ResizeHandles[Form1.ResizeStartY].Cursor = Cursors.SizeNESW;
-      Form1.ResizeHandles[Form1.MinimumWidth].Cursor = Form1.ResizeHandles[Form1.ResizeStartX].Cursor = Cursors.SizeNS;
-      Form1.ResizeHandles[Form1.CenterIndex].Cursor = Cursors.Hand;
-      Form1.ResizeHandles[Form1.CenterIndex].Image = (Image) Properties.Resources.sizeAll;
-      Form1.ResizeHandles[Form1.CenterIndex].Size = Properties.Resources.sizeAll.Size;
-      Form1.ResizeHandles[Form1.CenterIndex].BorderStyle = BorderStyle.None;
+      Form1.ResizeHandles[Form1.RightHandle].Cursor = Form1.ResizeHandles[Form1.LeftHandle].Cursor = Cursors.SizeWE;
+      Form1.ResizeHandles[Form1.TopLeftHandle].Cursor = Form1.ResizeHandles[Form1.BottomRightHandle].Cursor = Cursors.SizeNWSE;
+      Form1.ResizeHandles[Form1.TopRightHandle].Cursor = Form1.ResizeHandles[Form1.BottomLeftHandle].Cursor = Cursors.SizeNESW;
+      Form1.ResizeHandles[Form1.TopHandle].Cursor = Form1.ResizeHandles[Form1.BottomHandle].Cursor = Cursors.SizeNS;
+      Form1.ResizeHandles[Form1.MoveHandle].Cursor = Cursors.Hand;
+      Form1.ResizeHandles[Form1.MoveHandle].Image = (Image) Properties.Resources.sizeAll;
+      Form1.ResizeHandles[Form1.MoveHandle].Size = Properties.Resources.sizeAll.Size;
+      Form1.ResizeHandles[Form1.MoveHandle].BorderStyle = BorderStyle.None;
     }
 
     /// <summary>
@@ -106,33 +106,33 @@ namespace hoverCraft
     public static void setHSHandlePositions(object sender)
     {
       Control layer = sender as Control;
-      Form1.ResizeHandles[Form1.HandleOffsetY].Left = layer.Left - Form1.handleSize + 2;
-      Form1.ResizeHandles[Form1.HandleOffsetY].Top = layer.Top - Form1.handleSize + 2;
-      Form1.ResizeHandles[Form1.HandleOffsetY].Visible = true;
-      Form1.ResizeHandles[Form1.MinimumWidth].Left = layer.Width / 2 - Form1.handleSize / 2 + layer.Left;
-      Form1.ResizeHandles[Form1.MinimumWidth].Top = layer.Top - Form1.handleSize + 2;
-      Form1.ResizeHandles[Form1.MinimumWidth].Visible = true;
-      Form1.ResizeHandles[Form1.MinimumHeight].Left = layer.Left + layer.Width - 2;
-      Form1.ResizeHandles[Form1.MinimumHeight].Top = layer.Top - Form1.handleSize + 2;
-      Form1.ResizeHandles[Form1.MinimumHeight].Visible = true;
-      Form1.ResizeHandles[Form1.EastIndex].Left = layer.Left + layer.Width - 2;
-      Form1.ResizeHandles[Form1.EastIndex].Top = layer.Height / 2 - Form1.handleSize / 2 + layer.Top;
-      Form1.ResizeHandles[Form1.EastIndex].Visible = true;
-      Form1.ResizeHandles[Form1.LastMouseY].Left = layer.Left + layer.Width - 2;
-      Form1.ResizeHandles[Form1.LastMouseY].Top = layer.Height + layer.Top - 2;
-      Form1.ResizeHandles[Form1.LastMouseY].Visible = true;
-      Form1.ResizeHandles[Form1.ResizeStartX].Left = layer.Width / 2 - Form1.handleSize / 2 + layer.Left;
-      Form1.ResizeHandles[Form1.ResizeStartX].Top = layer.Height + layer.Top - 2;
-      Form1.ResizeHandles[Form1.ResizeStartX].Visible = true;
-      Form1.ResizeHandles[Form1.ResizeStartY].Left = layer.Left - Form1.handleSize + 2;
-      Form1.ResizeHandles[Form1.ResizeStartY].Top = layer.Height + layer.Top - 2;
-      Form1.ResizeHandles[Form1.ResizeStartY].Visible = true;
-      Form1.ResizeHandles[Form1.ResizeOriginWidth].Left = layer.Left - Form1.handleSize + 2;
-      Form1.ResizeHandles[Form1.ResizeOriginWidth].Top = layer.Height / 2 - Form1.handleSize / 2 + layer.Top;
-      Form1.ResizeHandles[Form1.ResizeOriginWidth].Visible = true;
-      Form1.ResizeHandles[Form1.CenterIndex].Left = Form1.ResizeHandles[Form1.HandleOffsetY].Left + 14;
-      Form1.ResizeHandles[Form1.CenterIndex].Top = Form1.ResizeHandles[Form1.HandleOffsetY].Top - 5;
-      Form1.ResizeHandles[Form1.CenterIndex].Visible = true;
+      Form1.ResizeHandles[Form1.TopLeftHandle].Left = layer.Left - Form1.handleSize + 2;
+      Form1.ResizeHandles[Form1.TopLeftHandle].Top = layer.Top - Form1.handleSize + 2;
+      Form1.ResizeHandles[Form1.TopLeftHandle].Visible = true;
+      Form1.ResizeHandles[Form1.TopHandle].Left = layer.Width / 2 - Form1.handleSize / 2 + layer.Left;
+      Form1.ResizeHandles[Form1.TopHandle].Top = layer.Top - Form1.handleSize + 2;
+      Form1.ResizeHandles[Form1.TopHandle].Visible = true;
+      Form1.ResizeHandles[Form1.TopRightHandle].Left = layer.Left + layer.Width - 2;
+      Form1.ResizeHandles[Form1.TopRightHandle].Top = layer.Top - Form1.handleSize + 2;
+      Form1.ResizeHandles[Form1.TopRightHandle].Visible = true;
+      Form1.ResizeHandles[Form1.RightHandle].Left = layer.Left + layer.Width - 2;
+      Form1.ResizeHandles[Form1.RightHandle].Top = layer.Height / 2 - Form1.handleSize / 2 + layer.Top;
+      Form1.ResizeHandles[Form1.RightHandle].Visible = true;
+      Form1.ResizeHandles[Form1.BottomRightHandle].Left = layer.Left + layer.Width - 2;
+      Form1.ResizeHandles[Form1.BottomRightHandle].Top = layer.Height + layer.Top - 2;
+      Form1.ResizeHandles[Form1.BottomRightHandle].Visible = true;
+      Form1.ResizeHandles[Form1.BottomHandle].Left = layer.Width / 2 - Form1.handleSize / 2 + layer.Left;
+      Form1.ResizeHandles[Form1.BottomHandle].Top = layer.Height + layer.Top - 2;
+      Form1.ResizeHandles[Form1.BottomHandle].Visible = true;
+      Form1.ResizeHandles[Form1.BottomLeftHandle].Left = layer.Left - Form1.handleSize + 2;
+      Form1.ResizeHandles[Form1.BottomLeftHandle].Top = layer.Height + layer.Top - 2;
+      Form1.ResizeHandles[Form1.BottomLeftHandle].Visible = true;
+      Form1.ResizeHandles[Form1.LeftHandle].Left = layer.Left - Form1.handleSize + 2;
+      Form1.ResizeHandles[Form1.LeftHandle].Top = layer.Height / 2 - Form1.handleSize / 2 + layer.Top;
+      Form1.ResizeHandles[Form1.LeftHandle].Visible = true;
+      Form1.ResizeHandles[Form1.MoveHandle].Left = Form1.ResizeHandles[Form1.TopLeftHandle].Left + 14;
+      Form1.ResizeHandles[Form1.MoveHandle].Top = Form1.ResizeHandles[Form1.TopLeftHandle].Top - 5;
+      Form1.ResizeHandles[Form1.MoveHandle].Visible = true;
     }
 
     private void AddHotSpot(object sender, MouseEventArgs e)
@@ -148,7 +148,7 @@ namespace hoverCraft
       Form1.HS_Panel hsPanel = sender1;
       string str1 = "HS";
       // The post-increment gives each new region a distinct "HS" name number.
-      int counter = this.CurrentZoom++;
+      int counter = this.HotSpotNameCounter++;
       hsPanel.Name = str1 + counter.ToString();
       sender1.BorderStyle = BorderStyle.None;
       sender1.BackColor = Color.Transparent;
@@ -175,21 +175,21 @@ namespace hoverCraft
       sender1.DtlFixed = false;
       sender1.DtlCenter = false;
       sender1.DtlHover = false;
-      this.ToolsMenu.Checked = true;
+      this.CenterScreenMenuItem.Checked = true;
       sender1.DtlCenterScreen = true;
       sender1.DtlScreenRight = false;
       // The handles are brought to front after the new panel so they stay above it and can still
       // be clicked.
       Form1.setHSHandlePositions((object) sender1);
-      Form1.ResizeHandles[Form1.HandleOffsetY].BringToFront();
-      Form1.ResizeHandles[Form1.MinimumWidth].BringToFront();
-      Form1.ResizeHandles[Form1.MinimumHeight].BringToFront();
-      Form1.ResizeHandles[Form1.EastIndex].BringToFront();
-      Form1.ResizeHandles[Form1.LastMouseY].BringToFront();
-      Form1.ResizeHandles[Form1.ResizeStartX].BringToFront();
-      Form1.ResizeHandles[Form1.ResizeStartY].BringToFront();
-      Form1.ResizeHandles[Form1.ResizeOriginWidth].BringToFront();
-      Form1.ResizeHandles[Form1.CenterIndex].BringToFront();
+      Form1.ResizeHandles[Form1.TopLeftHandle].BringToFront();
+      Form1.ResizeHandles[Form1.TopHandle].BringToFront();
+      Form1.ResizeHandles[Form1.TopRightHandle].BringToFront();
+      Form1.ResizeHandles[Form1.RightHandle].BringToFront();
+      Form1.ResizeHandles[Form1.BottomRightHandle].BringToFront();
+      Form1.ResizeHandles[Form1.BottomHandle].BringToFront();
+      Form1.ResizeHandles[Form1.BottomLeftHandle].BringToFront();
+      Form1.ResizeHandles[Form1.LeftHandle].BringToFront();
+      Form1.ResizeHandles[Form1.MoveHandle].BringToFront();
     }
 
     /// <summary>
@@ -246,7 +246,7 @@ namespace hoverCraft
     /// Uses the second configured connection string. It returns the id column of the first row
     /// whose projName is the given name, or -1 after showing the query error.
     /// </summary>
-    private int QueryRowCount(string projectName)
+    private int QueryProjectId(string projectName)
     {
       ConnectionStringSettings connectionString = ConfigurationManager.ConnectionStrings[1];
       string connectionString1 = connectionString.ConnectionString;
@@ -339,7 +339,7 @@ namespace hoverCraft
 
     private void ImportProjectArchive()
     {
-      this.EditMenu.DropDownItems.Clear();
+      this.ProjectsMenu.DropDownItems.Clear();
       this.Refresh();
       this.OpenFilePicker.Title = "Select the zip file you would like to load into " + this.projectName;
       this.OpenFilePicker.FileName = this.projectName + "_Package.zip";
@@ -388,7 +388,7 @@ namespace hoverCraft
                 return;
               }
               // The id read back here becomes hs_spin_id on every hot-spot row inserted below.
-              int val = this.QueryRowCount(text);
+              int val = this.QueryProjectId(text);
               if (val == -1)
               {
                 this.Cursor = Cursors.Default;

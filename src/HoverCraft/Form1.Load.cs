@@ -35,10 +35,10 @@ namespace hoverCraft
         private Color DefaultPenColor;
         private SplashScreen SplashForm;
         private bool fileOpen_;
-        private bool IsDirty;
+        private bool IsDetailsSplitterDragging;
         private bool AutoSaveEnabled;
-        private bool IsToolbarReady;
-        private bool IsDocumentLoaded;
+        private bool IsHintSplitterDragging;
+        private bool IsMovingAll;
 
         #endregion
 
@@ -67,7 +67,7 @@ namespace hoverCraft
         private SpinDataSetTableAdapters.tblHotSpotsTableAdapter hotSpotsAdapter;
         private SpinDataSetTableAdapters.TableAdapterManager AdapterManager;
         private SpinDataSetTableAdapters.tblMasterProjectsTableAdapter projectsAdapter;
-        private System.Windows.Forms.ToolStripMenuItem CloseMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem SaveMenuItem;
         private System.Windows.Forms.Button ApplyButton2;
         private System.Windows.Forms.Label TitleLabel;
         private System.Windows.Forms.Label HintLabel;
@@ -77,23 +77,23 @@ namespace hoverCraft
         private Namtuk.MyCommandButtonNET PreviousButton;
         private Namtuk.MyCommandButtonNET NextButton;
         private Namtuk.MyCommandButtonNET RedoButton;
-        private System.Windows.Forms.ToolStripMenuItem EditMenu;
+        private System.Windows.Forms.ToolStripMenuItem ProjectsMenu;
         private System.Windows.Forms.ToolStripSeparator FileSeparator;
         private System.Windows.Forms.ToolStripSeparator ViewSeparator;
-        private System.Windows.Forms.ToolStripMenuItem InsertMenu;
+        private System.Windows.Forms.ToolStripMenuItem NewProjectMenuItem;
         private System.Windows.Forms.ToolStripSeparator InsertSeparator;
-        private System.Windows.Forms.ToolStripMenuItem ExportMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem DeleteProjectMenuItem;
         private System.Windows.Forms.ToolStripSeparator ExportSeparator;
-        private System.Windows.Forms.ToolStripMenuItem RecentMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem EditMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem ToolsMenu;
+        private System.Windows.Forms.ToolStripMenuItem ExitMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem DetailsMenu;
+        private System.Windows.Forms.ToolStripMenuItem CenterScreenMenuItem;
         private System.Windows.Forms.ToolStripSeparator ToolsSeparator;
-        private System.Windows.Forms.ToolStripMenuItem FormatMenu;
+        private System.Windows.Forms.ToolStripMenuItem FixedMenuItem;
         private System.Windows.Forms.ToolStripSeparator FormatSeparator;
-        private System.Windows.Forms.ToolStripMenuItem TableMenu;
+        private System.Windows.Forms.ToolStripMenuItem HoverMenuItem;
         private System.Windows.Forms.ToolStripMenuItem LinkMenu;
-        private System.Windows.Forms.ToolStripMenuItem ImageMenu;
-        private System.Windows.Forms.ToolStripMenuItem FontMenu;
+        private System.Windows.Forms.ToolStripMenuItem DefaultFontMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem AboutMenuItem;
         private System.Windows.Forms.Panel LayoutPanel;
         private Namtuk.MyCommandButtonNET ZoomInButton;
         private Namtuk.MyCommandButtonNET ZoomOutButton;
@@ -102,7 +102,7 @@ namespace hoverCraft
         private System.Windows.Forms.FontDialog FontPicker;
         private System.Windows.Forms.ToolStripMenuItem WindowMenu;
         private System.Windows.Forms.ToolStripSeparator WindowSeparator;
-        private System.Windows.Forms.ToolStripMenuItem LanguageMenu;
+        private System.Windows.Forms.ToolStripMenuItem ShareMenuItem;
         private System.Windows.Forms.Label ColorHintLabel;
         private System.Windows.Forms.ToolStripMenuItem LargeHandlesMenuItem;
         private System.Windows.Forms.Panel ToolbarPanel;
@@ -112,12 +112,12 @@ namespace hoverCraft
         private System.Windows.Forms.ToolStripSeparator ListSeparator;
         private System.Windows.Forms.ToolStripSeparator AlignSeparator;
         private System.Windows.Forms.PageSetupDialog PageSetup;
-        private System.Windows.Forms.ToolStripMenuItem OptionsMenu;
+        private System.Windows.Forms.ToolStripMenuItem HelpMenuItem;
         private System.Windows.Forms.ToolStripSeparator OptionsSeparator;
         private System.Windows.Forms.Panel SpellPanel;
         private System.Windows.Forms.RichTextBox NotesBox;
         private Namtuk.MyCommandButtonNET ApplyButton;
-        private System.Windows.Forms.ToolStripMenuItem AboutMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem HotSpotSizeMenuItem;
         private System.Windows.Forms.ToolStripSeparator AboutSeparator;
         private System.Windows.Forms.Panel SearchPanel;
         private System.Windows.Forms.Label SearchLabel;
@@ -126,17 +126,17 @@ namespace hoverCraft
         private System.Windows.Forms.TextBox ReplaceBox;
         private Namtuk.MyCommandButtonNET ReplaceButton;
         private System.Windows.Forms.Label CountLabel;
-        private System.Windows.Forms.ToolStripMenuItem AccountMenu;
+        private System.Windows.Forms.ToolStripMenuItem AllCenterScreenMenuItem;
         private System.Windows.Forms.ToolStripSeparator AccountSeparator;
-        private System.Windows.Forms.ToolStripMenuItem SaveMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem NextHotSpotMenuItem;
         private System.Windows.Forms.ProgressBar LoadProgress;
-        private System.Windows.Forms.ToolStripMenuItem PrintPreviewMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem PrintMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem ChangePictureMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem MoveAllMenuItem;
         private System.Windows.Forms.Panel ZoomPanel;
         private System.Windows.Forms.Label PercentLabel;
-        private System.Windows.Forms.ToolStripMenuItem PublishMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem WritePageMenuItem;
         private System.Windows.Forms.FolderBrowserDialog FolderPicker;
-        private System.Windows.Forms.ToolStripMenuItem ImportMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem AppDataFolderMenuItem;
         private System.Windows.Forms.ToolStripMenuItem NetworkMenuItem;
         private System.Windows.Forms.OpenFileDialog OpenFilePicker;
         private System.Windows.Forms.SaveFileDialog SaveFilePicker;
@@ -147,25 +147,25 @@ namespace hoverCraft
         private System.Windows.Forms.ToolStripSeparator SpellSeparator;
         private System.Windows.Forms.ToolStripSeparator PrintSeparator;
         private Namtuk.MyCommandButtonNET CloseButton;
-        private System.Windows.Forms.ToolStripMenuItem CutMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem CopyHotSpotMenuItem;
         private System.Windows.Forms.ToolStripSeparator CutSeparator;
-        private System.Windows.Forms.ToolStripMenuItem CopyMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem ScreenRightMenuItem;
         private System.Windows.Forms.ToolStripSeparator CopySeparator;
         private System.Windows.Forms.Panel ActionsPanel;
         private System.Windows.Forms.Panel OptionsPanel;
         private System.Windows.Forms.Panel BottomPanel;
         private System.Windows.Forms.RadioButton LandscapeRadio;
         private System.Windows.Forms.PictureBox LogoBox;
-        private System.Windows.Forms.TextBox FontPreviewBox;
+        private System.Windows.Forms.TextBox HintTextBox;
 
         private int ActiveIndex;
         private bool IsEditing;
-        private DataTable PagesTable;
+        private DataTable ProjectsTable;
         private DataTable HotSpotTable;
-        private bool IsPreviewing;
-        private bool isDragging;
+        private bool IsPlacingHotSpot;
+        private bool isDraggingCanvas;
         private Point LastClickLocation;
-        private int CurrentZoom;
+        private int HotSpotNameCounter;
         private bool IsLicensed;
 
         private bool HasNetworkAdapter()
@@ -191,9 +191,9 @@ namespace hoverCraft
                 fileOpen_ = value;
                 // A chained assignment evaluates right to left, so every target receives the same
                 // value of fileOpen_; a new command that needs an open file belongs in this chain.
-                this.CloseMenuItem.Enabled = this.SaveMenuItem.Enabled =
-                    this.ExportMenuItem.Enabled = this.ActionsPanel.Enabled =
-                    this.PrintPreviewMenuItem.Enabled = this.PublishMenuItem.Enabled =
+                this.SaveMenuItem.Enabled = this.NextHotSpotMenuItem.Enabled =
+                    this.DeleteProjectMenuItem.Enabled = this.ActionsPanel.Enabled =
+                    this.ChangePictureMenuItem.Enabled = this.WritePageMenuItem.Enabled =
                     this.SaveAsMenuItem.Enabled = this.ChooseFolderMenuItem.Enabled =
                     this.fileOpen_;
             }
@@ -221,7 +221,7 @@ namespace hoverCraft
             DefaultFontName = hoverCraft.Properties.Settings.Default.DefaultFont;
             DefaultFontSize = hoverCraft.Properties.Settings.Default.DefaultFontSize;
             // Only the family comes from the settings; the preview box keeps its own point size.
-            this.FontPreviewBox.Font = new Font(DefaultFontName, this.FontPreviewBox.Font.Size, FontStyle.Regular);
+            this.HintTextBox.Font = new Font(DefaultFontName, this.HintTextBox.Font.Size, FontStyle.Regular);
 
             int _DPIx;
             // The toolbar's Graphics is used only to read the horizontal DPI and is disposed at
@@ -314,8 +314,8 @@ namespace hoverCraft
                 htmlEditor.Toolbar2.Items[_pubdefs.TLNKPARAGRAPH_BUTTON_INT].DisplayStyle = ToolStripItemDisplayStyle.Text;
                 htmlEditor.Toolbar2.Items[_pubdefs.TLNKPARAGRAPH_BUTTON_INT].Text = "Credit";
                 htmlEditor.Toolbar2.Items[_pubdefs.TLNKPARAGRAPH_BUTTON_INT].ToolTipText = "Insert Credit";
-                // The body-style button is routed to Bk_Click, which inserts the "Credit:" text.
-                htmlEditor.ToolbarItemOverrider.BodyStyleButtonClicked += new EventHandler<EventArgs>(Bk_Click);
+                // The body-style button is routed to OnCreditClick, which inserts the "Credit:" text.
+                htmlEditor.ToolbarItemOverrider.BodyStyleButtonClicked += new EventHandler<EventArgs>(OnCreditClick);
 
                 this.FormattingToolbar.Items.Add(this.htmlEditor.ToolbarItemOverrider.ToolbarItems.BodyStyle);
                 // The handles must exist before ApplyHandleSize sizes them.
@@ -328,21 +328,21 @@ namespace hoverCraft
                 OnFormResizeLayout(sender, e);
                 // This runs before the connection string is saved, because it copies HS_DB.db into
                 // the folder that the connection string names.
-                EnsureSpellCheckFiles();
+                EnsureDataFiles();
 
                 System.String _SpiceDbPath = System.Environment.GetFolderPath (System.Environment.SpecialFolder.ApplicationData);
                 {
                     // The string names the database in the user's roaming application data folder,
-                    // the same place EnsureSpellCheckFiles copies it to.
+                    // the same place EnsureDataFiles copies it to.
                     string _conn_string = "Data Source=" + _SpiceDbPath + "\\HS_DB.db";
                     SaveConnectionString (_conn_string);
 
-                    PopulateRecentFilesMenu ();
+                    PopulateProjectsMenu ();
                 }
             }
         }
 
-        public void Bk_Click(object sender, EventArgs e)
+        public void OnCreditClick(object sender, EventArgs e)
         {
             // The text is inserted at the caret; the second argument is passed as false.
             htmlEditor.Content.InsertHtml("Credit:", false);
@@ -371,7 +371,7 @@ namespace hoverCraft
         private void OnFormClosing(object sender, FormClosingEventArgs e)
         {
             //If a file is open, ask to save changes - cancel closing if the user cancels
-            if (HasUnsavedPages())
+            if (HasUnsavedHotSpots())
             {
                 // Yes saves and then lets the form close, No closes without saving, and Cancel
                 // keeps the form open.
@@ -413,7 +413,7 @@ namespace hoverCraft
             }
         }
 
-        private bool HasUnsavedPages()
+        private bool HasUnsavedHotSpots()
         {
             // The result stays false when the canvas holds no HS_Panel or when none of them needs
             // saving.
@@ -450,7 +450,7 @@ namespace hoverCraft
             return OpenColumnNeedsSaving;
         }
 
-        private void EnsureSpellCheckFiles ()
+        private void EnsureDataFiles ()
         {
             {
                 if (!Directory.Exists(DataDirectory))
@@ -471,16 +471,16 @@ namespace hoverCraft
 
                 // Despite its name, this variable holds the per-user roaming ApplicationData
                 // folder, not the common one.
-                string CommonAppDataFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
+                string AppDataFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
 
-                if (!Directory.Exists(CommonAppDataFolder + "\\IxvoTix"))
+                if (!Directory.Exists(AppDataFolder + "\\IxvoTix"))
                     try
                     {
-                        Directory.CreateDirectory(CommonAppDataFolder + "\\IxvoTix");
+                        Directory.CreateDirectory(AppDataFolder + "\\IxvoTix");
                     }
                     catch (Exception ex)
                     {
-                        string _msg = "Error...  Unable to create working directory " + CommonAppDataFolder + "\\IxvoTix";
+                        string _msg = "Error...  Unable to create working directory " + AppDataFolder + "\\IxvoTix";
                         // This message does not stop the method; the steps below still run.
                         MessageBox.Show(_msg + "  Verify that you have write privileges to this folder.  If you wish to " +
                             "use the HoverCraft application, you must create this folder and provide write access." +
@@ -489,18 +489,18 @@ namespace hoverCraft
 
                 // The copy runs only when the database is missing from the application data
                 // folder, so a present database is never overwritten.
-                if (!File.Exists(CommonAppDataFolder + "\\HS_DB.db"))
+                if (!File.Exists(AppDataFolder + "\\HS_DB.db"))
                 {
-                    string sourceDBpath = CommonAppDataFolder + "\\IxvoTix\\HS_DB.db";
+                    string sourceDBpath = AppDataFolder + "\\IxvoTix\\HS_DB.db";
                     try
                     {
                         // A missing source file is reported by the message below.
                         var dbFile = File.ReadAllBytes(sourceDBpath);
-                        File.WriteAllBytes(CommonAppDataFolder + "\\HS_DB.db", dbFile);
+                        File.WriteAllBytes(AppDataFolder + "\\HS_DB.db", dbFile);
                     }
                     catch (Exception ex)
                     {
-                        string _msg = "Fatal Error... Unable to create needed database (in - " + CommonAppDataFolder + "\\IxvoTix";
+                        string _msg = "Fatal Error... Unable to create needed database (in - " + AppDataFolder + "\\IxvoTix";
                         MessageBox.Show(_msg + "  Verify that you have write privileges to this folder.  If you wish to " +
                             "use the HoverCraft application, you must create this folder and provide write access." +
                             "...  The Exception is: " + ex.ToString(), "Program execution terminating...");
@@ -513,14 +513,14 @@ namespace hoverCraft
                     try
                     {
                         System.Drawing.Bitmap bmp = new Bitmap((System.Drawing.Image)Properties.Resources.spellchkunline);
-                        bmp.Save(CommonAppDataFolder + "\\IERedline.gif", ImageFormat.Gif);
+                        bmp.Save(AppDataFolder + "\\IERedline.gif", ImageFormat.Gif);
                         // The bitmap is disposed only on success; if Save throws, disposal is left
                         // to the finalizer.
                         bmp.Dispose();
                     }
                     catch (Exception ex)
                     {
-                        string _msg = "Fatal Error... Unable to create needed redline image (in - " + CommonAppDataFolder + ")";
+                        string _msg = "Fatal Error... Unable to create needed redline image (in - " + AppDataFolder + ")";
                         MessageBox.Show(_msg + "  Verify that you have write privileges to this folder.  If you wish to " +
                             "use the HoverCraft application, you must create this folder and provide write access." +
                             "...  The Exception is: " + ex.ToString(), "Program execution terminating...");
@@ -529,7 +529,7 @@ namespace hoverCraft
 
                 // The path is set on every run, so it assumes the image was written on an earlier
                 // run.
-                htmlEditor.SpellCheckOptions.CurlyUnderlineImageFilePath = CommonAppDataFolder + "\\IERedline.gif";
+                htmlEditor.SpellCheckOptions.CurlyUnderlineImageFilePath = AppDataFolder + "\\IERedline.gif";
             }
         }
 

@@ -12,7 +12,7 @@ namespace hoverCraft
     {
         private System.Windows.Forms.ToolStripMenuItem ChooseFolderMenuItem;
         private System.Windows.Forms.ToolStripMenuItem OpenFolderMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem SaveProjectMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem LoadPackageMenuItem;
         private System.Windows.Forms.ToolStripMenuItem CreateImageMenuItem;
         private System.Windows.Forms.ToolStripSeparator FixedSeparator;
         private System.Windows.Forms.Label CloseLabel;
@@ -28,7 +28,7 @@ namespace hoverCraft
             Application.DoEvents();
             IsLoading = true;
             InitializeComponent();
-            PagesTable = new DataTable();
+            ProjectsTable = new DataTable();
             HotSpotTable = new DataTable();
             // New hotspots are drawn in the same opaque red that HS_Panel starts with.
             DefaultPenColor = Color.FromArgb(255, 255, 0, 0);
@@ -39,7 +39,7 @@ namespace hoverCraft
         /// Selects the hotspot after the selected one in the canvas order, as a click on it would,
         /// going back to the first after the last.
         /// </summary>
-        private void MoveToNextItem()
+        private void SelectNextHotSpot()
         {
             List<HS_Panel> panels = new List<HS_Panel>();
             foreach (Control c in canvas.Controls)
@@ -56,7 +56,7 @@ namespace hoverCraft
         /// Places a copy of the selected hotspot (size, colour, hint, details and their options) just
         /// right of it and selects the copy; it has no row yet, so the next save inserts it.
         /// </summary>
-        private void CopyItem(object sender, EventArgs e)
+        private void CopyHotSpot(object sender, EventArgs e)
         {
             HS_Panel source = SelectedControl as HS_Panel;
             if (source == null) return;
@@ -81,7 +81,7 @@ namespace hoverCraft
         }
 
         /// <summary>Writes the open project's page with the picture on the canvas.</summary>
-        private void ContinueAfterSavePrompt()
+        private void WritePage()
         {
             using (Bitmap image = new Bitmap(canvas.Image))
             {
@@ -98,7 +98,7 @@ namespace hoverCraft
         private void clearToolStrips(bool enabled)
         {
             FormattingToolbar.Enabled = PreviewButton.Enabled = EditButton.Enabled = enabled;
-            if (!enabled) EditMenu.DropDownItems.Clear();
+            if (!enabled) ProjectsMenu.DropDownItems.Clear();
         }
 
         private void SetEditorEnabled(bool enabled)

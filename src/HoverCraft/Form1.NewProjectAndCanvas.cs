@@ -64,7 +64,7 @@ namespace hoverCraft
             con.Open();
 
 
-            DataRow drNew = PagesTable.NewRow();
+            DataRow drNew = ProjectsTable.NewRow();
             drNew.BeginEdit();
             drNew["projName"] = newname;
             drNew["masterhorizpixlstart"] = dr["masterhorizpixlstart"];
@@ -78,7 +78,7 @@ namespace hoverCraft
             drNew["notUsed1"] = dr["notUsed1"];
             drNew["enableVideo"] = dr["enableVideo"];
             drNew.EndEdit();
-            PagesTable.Rows.Add(drNew);
+            ProjectsTable.Rows.Add(drNew);
             try
             {
                 projectsAdapter.Update(drNew);
@@ -165,7 +165,7 @@ namespace hoverCraft
 
             // The copy is opened from the database, so the canvas shows the stored copy rather
             // than the panels that were just read.
-            OpenRecentDocument(newname, new EventArgs());
+            OpenProjectFromMenu(newname, new EventArgs());
             this.Cursor = Cursors.Default;
             SendMessage(CanvasPanel.Handle, WM_SETREDRAW, 1, IntPtr.Zero);
             CanvasPanel.Refresh();
@@ -358,7 +358,7 @@ namespace hoverCraft
             var con = new SQLiteConnection(strConnection);
             con.Open();
 
-            DataRow drNew = PagesTable.NewRow();
+            DataRow drNew = ProjectsTable.NewRow();
             drNew.BeginEdit();
             drNew["projName"] = s;
             // A new project starts with these fixed defaults and copies nothing from the project
@@ -374,7 +374,7 @@ namespace hoverCraft
             drNew["notUsed1"] = false;
             drNew["enableVideo"] = false;
             drNew.EndEdit();
-            PagesTable.Rows.Add(drNew);
+            ProjectsTable.Rows.Add(drNew);
 
             try
             {
@@ -476,7 +476,7 @@ namespace hoverCraft
             htmlEditor.Toolbar1.Visible = htmlEditor.Toolbar2.Visible = false;
             htmlEditor.DocumentHtml = "";
             ClearSelection();
-            IsPreviewing = true;
+            IsPlacingHotSpot = true;
             canvas.Cursor = Cursors.Cross;
             this.Cursor = Cursors.Cross;
         }
@@ -492,11 +492,11 @@ namespace hoverCraft
 
             // In placing mode, this click creates a hotspot at the click point and leaves placing
             // mode. It does not select or drag anything.
-            if (IsPreviewing)
+            if (IsPlacingHotSpot)
             {
                 htmlEditor.Toolbar1.Visible = htmlEditor.Toolbar2.Visible = false;
                 htmlEditor.DocumentHtml = "";
-                IsPreviewing = false;
+                IsPlacingHotSpot = false;
                 AddHotSpot(sender, e);
                 canvas.Cursor = Cursors.Default;
                 this.Cursor = Cursors.Default;
@@ -508,11 +508,11 @@ namespace hoverCraft
                 ActiveIndex = DefaultSelection;
 
                 ColorHintLabel.Visible = true;
-                FontPreviewBox.ForeColor = Color.Gainsboro;
+                HintTextBox.ForeColor = Color.Gainsboro;
                 // The placeholder in the hint box is CurrentFileName shown in grey. The copy
                 // routine depends on this when it turns that value back into an empty hint.
-                FontPreviewBox.Text = CurrentFileName;
-                FontPreviewBox.Enabled = true;
+                HintTextBox.Text = CurrentFileName;
+                HintTextBox.Enabled = true;
                 return;
             }
 
@@ -522,16 +522,16 @@ namespace hoverCraft
                     HS_Panel p = SelectedControl as HS_Panel;
                     if (p.HintText.Trim().Length == 0)
                     {
-                        FontPreviewBox.ForeColor = Color.Gainsboro;
-                        FontPreviewBox.Text = CurrentFileName;
+                        HintTextBox.ForeColor = Color.Gainsboro;
+                        HintTextBox.Text = CurrentFileName;
                     }
                     else
                     {
-                        FontPreviewBox.Text = p.HintText;
-                        FontPreviewBox.ForeColor = SystemColors.WindowText;
+                        HintTextBox.Text = p.HintText;
+                        HintTextBox.ForeColor = SystemColors.WindowText;
                     }
-                    FontPreviewBox.Enabled = true;
-                    if (FontPreviewBox.Focused)
+                    HintTextBox.Enabled = true;
+                    if (HintTextBox.Focused)
                         ApplyButton2.Focus();
 
                     p.NeedsSaving = true;
@@ -566,10 +566,10 @@ namespace hoverCraft
 
                 // Dragging the canvas starts only on a left click that missed every hotspot, with
                 // the default cursor showing and not in placing mode.
-                if ((e.Button == MouseButtons.Left) && (canvas.Cursor == Cursors.Default) && (!IsPreviewing) &&
+                if ((e.Button == MouseButtons.Left) && (canvas.Cursor == Cursors.Default) && (!IsPlacingHotSpot) &&
                     (SelectedControl == null))
                 {
-                    isDragging = true;
+                    isDraggingCanvas = true;
                     LastClickLocation = e.Location;
                     canvas.Cursor = Cursors.Hand;
                }
@@ -593,13 +593,13 @@ namespace hoverCraft
 
             ColorHintLabel.Visible = false;
             SendMessage(htmlEditor.Handle, WM_SETREDRAW, 1, IntPtr.Zero);
-            FontPreviewBox.Text = "";
-            FontPreviewBox.Enabled = false;
+            HintTextBox.Text = "";
+            HintTextBox.Enabled = false;
         }
 
         private void DragCanvas(object sender, MouseEventArgs e)
         {
-            if ((e.Button == MouseButtons.Left) && isDragging)
+            if ((e.Button == MouseButtons.Left) && isDraggingCanvas)
             {
 
                 // A move is rejected outright if it would bring the canvas within 2 pixels of the

@@ -29,19 +29,15 @@ namespace hoverCraft
         /// </summary>
         private static resizeHSHandle[] ResizeHandles = new resizeHSHandle[9];
         private static int handleSize = 8;
-        private static int HandleOffsetY = 0;
-        private static int MinimumWidth = 1;
-        private static int MinimumHeight = 2;
-        /// <summary>
-        /// The names of these index constants do not match their use. ResizeSelectedControl reads
-        /// them only as handle numbers 0 to 8, so keep their values when renaming.
-        /// </summary>
-        private static int EastIndex = 3;
-        private static int LastMouseY = 4;
-        private static int ResizeStartX = 5;
-        private static int ResizeStartY = 6;
-        private static int ResizeOriginWidth = 7;
-        private static int CenterIndex = 8;
+        private static int TopLeftHandle = 0;
+        private static int TopHandle = 1;
+        private static int TopRightHandle = 2;
+        private static int RightHandle = 3;
+        private static int BottomRightHandle = 4;
+        private static int BottomHandle = 5;
+        private static int BottomLeftHandle = 6;
+        private static int LeftHandle = 7;
+        private static int MoveHandle = 8;
         /// <summary>
         /// The smallest width and height in pixels that a resize may leave on the selected control.
         /// This hides Form.MinimumSize on purpose.
@@ -74,7 +70,7 @@ namespace hoverCraft
             {
                 // The centre handle starts a drag and every other handle starts a resize. The two
                 // flags are never set by the same press.
-                if (sender == ResizeHandles[CenterIndex])
+                if (sender == ResizeHandles[MoveHandle])
                 {
                     IsDragging = true;
                     return;
@@ -106,7 +102,7 @@ namespace hoverCraft
             {
                 // Handles 0, 1 and 2 move the top edge and keep the bottom fixed. For example,
                 // moving Top from 100 to 90 adds 10 to Height.
-                if (handleIndex <= MinimumHeight)
+                if (handleIndex <= TopRightHandle)
                 {
                     int previousTop = SelectedControl.Top;
                     SelectedControl.Top = this.Top + offsetY + handleSize / 2;
@@ -114,19 +110,19 @@ namespace hoverCraft
                 }
                 // Handles 0, 7 and 6 move the left edge and keep the right edge fixed, in the same
                 // way.
-                if (handleIndex == HandleOffsetY || handleIndex == ResizeOriginWidth || handleIndex == ResizeStartY)
+                if (handleIndex == TopLeftHandle || handleIndex == LeftHandle || handleIndex == BottomLeftHandle)
                 {
                     int previousLeft = SelectedControl.Left;
                     SelectedControl.Left = this.Left + offsetX + handleSize / 2;
                     SelectedControl.Width += (previousLeft - SelectedControl.Left);
                 }
                 // Handles 6, 5 and 4 set the bottom edge directly, so Top is unchanged.
-                if (handleIndex == ResizeStartY || handleIndex == ResizeStartX || handleIndex == LastMouseY)
+                if (handleIndex == BottomLeftHandle || handleIndex == BottomHandle || handleIndex == BottomRightHandle)
                 {
                     SelectedControl.Height = this.Top + offsetY - SelectedControl.Top;
                 }
                 // Handles 2, 3 and 4 set the right edge directly, so Left is unchanged.
-                if (handleIndex == MinimumHeight || handleIndex == EastIndex || handleIndex == LastMouseY)
+                if (handleIndex == TopRightHandle || handleIndex == RightHandle || handleIndex == BottomRightHandle)
                 {
                     SelectedControl.Width = this.Left + offsetX - SelectedControl.Left;
                 }

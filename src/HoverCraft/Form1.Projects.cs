@@ -21,7 +21,7 @@ namespace hoverCraft
             
             if (ProjectBindingSource.Position == -1 || !IsEditing)
             {
-                PreviousButton.Enabled = NextButton.Enabled = DeleteButton.Enabled = EditMenuItem.Enabled;
+                PreviousButton.Enabled = NextButton.Enabled = DeleteButton.Enabled = DetailsMenu.Enabled;
             }
 
             if (ActiveIndex == DefaultSelection)
@@ -49,8 +49,8 @@ namespace hoverCraft
 
                 // The previous table is disposed before the new one is filled, and the binding
                 // source is repointed only if the fill succeeds.
-                PagesTable.Dispose();
-                PagesTable = new DataTable();
+                ProjectsTable.Dispose();
+                ProjectsTable = new DataTable();
 
                 #region sql strings
                 // available strings
@@ -62,9 +62,9 @@ namespace hoverCraft
 
                 System.Data.SQLite.SQLiteDataAdapter dataAdapter = new System.Data.SQLite.SQLiteDataAdapter(sql, sqlite_conn);
                 try {
-                dataAdapter.Fill(PagesTable);
+                dataAdapter.Fill(ProjectsTable);
 
-                ProjectBindingSource.DataSource = PagesTable;
+                ProjectBindingSource.DataSource = ProjectsTable;
                 }
                 catch(Exception ex)
                 {
@@ -191,7 +191,7 @@ namespace hoverCraft
             drv["prj_master2"] = DetailsCheckBox.Checked;
             drv["prj_showhint"] = HtmlTitleTextBox.Text.Trim();
             drv["prj_showpic"] = LandscapeRadio.Checked;
-            drv["prj_hintswitch"] = AccountMenu.Checked;
+            drv["prj_hintswitch"] = AllCenterScreenMenuItem.Checked;
             drv.EndEdit();
             try
             {
@@ -381,7 +381,7 @@ This tab/app will auto-close shortly.";
 
             projectName = drv["projName"].ToString();
             HtmlTitleTextBox.Text = drv["prj_showhint"].ToString();
-            AccountMenu.Checked = Convert.ToBoolean(drv["prj_hintswitch"]);
+            AllCenterScreenMenuItem.Checked = Convert.ToBoolean(drv["prj_hintswitch"]);
 
             // The project picture is read from the row as raw bytes. The stream is left open
             // because the Bitmap reads from it.
@@ -396,7 +396,7 @@ This tab/app will auto-close shortly.";
 
             // This is called directly so the dependent controls are updated even when setting
             // Checked did not change the value and so raised no event.
-            cbEditors_CheckedChanged(DetailsCheckBox, new EventArgs());
+            BorderCheckBox_CheckedChanged(DetailsCheckBox, new EventArgs());
 
             LandscapeRadio.Checked = Convert.ToBoolean(drv["prj_showpic"]);
 

@@ -55,12 +55,12 @@ namespace hoverCraft
         //Details Text Window Adjustments
         private void OnSplitterMouseDown(object sender, MouseEventArgs e)
         {
-            // While the button is held, IsDirty marks a splitter drag in progress.
-            IsDirty = true;
+            // While the button is held, IsDetailsSplitterDragging marks a splitter drag in progress.
+            IsDetailsSplitterDragging = true;
         }
         private void OnSplitterMouseMove(object sender, MouseEventArgs e)
         {
-            if (IsDirty)
+            if (IsDetailsSplitterDragging)
             {
                 // e.Y is relative to the splitter, so each move grows or shrinks the panel by how
                 // far the pointer is below or above it.
@@ -69,7 +69,7 @@ namespace hoverCraft
         }
         private void OnSplitterMouseUp(object sender, MouseEventArgs e)
         {
-            IsDirty = false;
+            IsDetailsSplitterDragging = false;
         }
         private void EnforceMinimumPanelHeight(object sender, EventArgs e)
         {
@@ -78,7 +78,7 @@ namespace hoverCraft
             if (StatusPanel.Height < 70)
             {
                 StatusPanel.Height = 70;
-                IsDirty = false;
+                IsDetailsSplitterDragging = false;
             }
         }
         #endregion // Details Window Adjustments
@@ -91,7 +91,7 @@ namespace hoverCraft
             PreviousButton.Enabled
                 = NextButton.Enabled
                 = DeleteButton.Enabled
-                = EditMenuItem.Enabled
+                = DetailsMenu.Enabled
                 = FormattingToolbar.Enabled;
         }
         private void FinishEditing(object sender, EventArgs e)
@@ -100,9 +100,9 @@ namespace hoverCraft
             // user's text.
             SaveHintText(sender, e);
             ClearDetails();
-            if (IsDocumentLoaded)
+            if (IsMovingAll)
             { 
-                IsDocumentLoaded = false;
+                IsMovingAll = false;
                 MainMenu.Enabled 
                     = PreviewPanel.Enabled
                     = CanvasPanel.Enabled
@@ -152,7 +152,7 @@ namespace hoverCraft
                 hsPanel.NeedsSaving = true;
             }
         }
-        private void OnPanelSelectionChanged(object sender, EventArgs e)
+        private void OnEditorEnter(object sender, EventArgs e)
         {
             if (SelectedControl == null)
             {
@@ -190,15 +190,15 @@ namespace hoverCraft
             if (IsLoading || sender == null) return;
             // When the box shows the current file name, it holds no hint of its own, so nothing is
             // stored.
-            if (FontPreviewBox.Text == CurrentFileName) return;
+            if (HintTextBox.Text == CurrentFileName) return;
             if (SelectedControl != null)
             {
                 Form1.HS_Panel pPanel = SelectedControl as Form1.HS_Panel;
                 // The panel is flagged only when the hint really changed.
-                if (pPanel.HintText != FontPreviewBox.Text)
+                if (pPanel.HintText != HintTextBox.Text)
                 {
                     pPanel.NeedsSaving = true;
-                    pPanel.HintText = FontPreviewBox.Text;
+                    pPanel.HintText = HintTextBox.Text;
                 }
             }
         }
@@ -213,13 +213,13 @@ namespace hoverCraft
             htmlEditor.Enabled = false;
             IsEditing = false;
             htmlEditor.Enabled = true;
-            FontPreviewBox.Focus();
+            HintTextBox.Focus();
             // Clears the file name shown in the box so the user types a fresh hint.
-            if (FontPreviewBox.Text == CurrentFileName)
+            if (HintTextBox.Text == CurrentFileName)
             {
-                FontPreviewBox.Text = "";
+                HintTextBox.Text = "";
             }
-            FontPreviewBox.ForeColor = System.Drawing.SystemColors.WindowText;
+            HintTextBox.ForeColor = System.Drawing.SystemColors.WindowText;
         }
 
         private void CommitAndFinishEditing(object sender, EventArgs e)
@@ -244,7 +244,7 @@ namespace hoverCraft
                 cb.Font = new Font(cb.Font.Name, cb.Font.SizeInPoints, FontStyle.Regular);
             }
         }
-        private void cbEditors_CheckedChanged(object sender, EventArgs e)
+        private void BorderCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             ToggleCheckBoxBoldFont(sender, e);
             if (!DetailsCheckBox.Checked)
@@ -266,9 +266,9 @@ namespace hoverCraft
         {
             ToggleCheckBoxBoldFont(sender, e);
         }
-        private void OpenRecentDocument(object sender, EventArgs e)
+        private void OpenProjectFromMenu(object sender, EventArgs e)
         {
-            if (HasUnsavedPages())
+            if (HasUnsavedHotSpots())
             {
                 // Yes saves and then opens, No opens without saving, Cancel keeps the current
                 // project.
@@ -290,16 +290,16 @@ namespace hoverCraft
             fileOpen = true;
             UpdateButtonStates();
         }
-        private void OnRecentMenuOpening(object sender, EventArgs e)
+        private void OnProjectsMenuOpening(object sender, EventArgs e)
         {
-            PopulateRecentFilesMenu();
+            PopulateProjectsMenu();
         }
-        private void PopulateRecentFilesMenu()
+        private void PopulateProjectsMenu()
         {
             // The menu is rebuilt from fresh data on every opening, so removed or added projects
             // show at once.
             LoadProjects();
-            EditMenu.DropDownItems.Clear();
+            ProjectsMenu.DropDownItems.Clear();
             // A second binding source over the same data can be filtered without moving the main
             // source's position.
             BindingSource bs_1 = new BindingSource();                                       //new binding source of the same data coming in
@@ -316,8 +316,8 @@ namespace hoverCraft
                     item1.Name = StringLookup.StringTable.GetString(7898) + menuIndexer.ToString();
                     item1.Size = new System.Drawing.Size(128, 22);
                     item1.Text = row[StringLookup.StringTable.GetString(1746)].ToString();
-                    item1.Click += new System.EventHandler(OpenRecentDocument);
-                    this.EditMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { item1 });
+                    item1.Click += new System.EventHandler(OpenProjectFromMenu);
+                    this.ProjectsMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { item1 });
                     menuIndexer++;
                 }
                 else if (row[StringLookup.StringTable.GetString(7874)] != DBNull.Value && row[StringLookup.StringTable.GetString(7874)].ToString().Trim().Length > 0)   //if it has a higher hierarchy level, level #2 adjust
@@ -328,11 +328,11 @@ namespace hoverCraft
                     int pp = menuLevel.LastIndexOf(StringLookup.StringTable.GetString(1816));                           //identify the second level menu as a word and do no more with it
                     menuLevel = menuLevel.Substring(pp + 1, (menuLevel.Length - pp - 1));
                     bool alreadyInLevel = false;
-                    for (int jj = 0; jj < EditMenu.DropDownItems.Count; jj++)
+                    for (int jj = 0; jj < ProjectsMenu.DropDownItems.Count; jj++)
                     {
                         // Prevents a second submenu for a name already listed; the rows of that
                         // path were added when it was first seen.
-                        if (EditMenu.DropDownItems[jj].ToString() == menuLevel) alreadyInLevel = true;
+                        if (ProjectsMenu.DropDownItems[jj].ToString() == menuLevel) alreadyInLevel = true;
                     }
                     //if word not found, add a new menu item
                     if (!alreadyInLevel)
@@ -341,7 +341,7 @@ namespace hoverCraft
                         item1.Name = menuLevel + menuIndexer.ToString();
                         item1.Size = new System.Drawing.Size(128, 22);
                         item1.Text = menuLevel;
-                        this.EditMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { item1 });
+                        this.ProjectsMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { item1 });
                         menuIndexer++;
 
                         // Single quotes are doubled so a path containing one does not break the
@@ -358,7 +358,7 @@ namespace hoverCraft
                             item2.Name = StringLookup.StringTable.GetString(7954) + j.ToString();
                             item2.Size = new System.Drawing.Size(128, 22);
                             item2.Text = row2[StringLookup.StringTable.GetString(1746)].ToString();
-                            item2.Click += new System.EventHandler(OpenRecentDocument);
+                            item2.Click += new System.EventHandler(OpenProjectFromMenu);
                             item1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { item2 });
                         }
                     }
@@ -440,14 +440,14 @@ namespace hoverCraft
         {
             OnCanvasMouseUp(sender, e);
         }
-        private void HideMenuAndRefresh(object sender, EventArgs e)
+        private void OnNewProjectClick(object sender, EventArgs e)
         {
             ((ToolStripDropDownItem)MainMenu.Items[StringLookup.StringTable.GetString(7978)]).HideDropDown();
             AddProjectWithImage();
         }
-        private void OnNewDocumentClick(object sender, EventArgs e)
+        private void OnChangePictureClick(object sender, EventArgs e)
         {
-            if (HasUnsavedPages())
+            if (HasUnsavedHotSpots())
             {
                 DialogResult diaRes = MessageBox.Show(StringLookup.StringTable.GetString(8024), StringLookup.StringTable.GetString(7006), MessageBoxButtons.YesNoCancel);
                 if (diaRes == DialogResult.Yes)
@@ -483,30 +483,30 @@ namespace hoverCraft
             }
             BasePath = DataDirectory;
         }
-        private void OnMoveNextClick(object sender, EventArgs e)
+        private void OnNextHotSpotClick(object sender, EventArgs e)
         {
-            MoveToNextItem();
+            SelectNextHotSpot();
         }
-        private void OnMovePreviousClick(object sender, EventArgs e)
+        private void OnAddHotSpotClick(object sender, EventArgs e)
         {
             BeginPlaceHotSpot(sender, e);
         }
-        private void OnCopyItemClick(object sender, EventArgs e)
+        private void OnCopyHotSpotClick(object sender, EventArgs e)
         {
-            CopyItem(sender, e);
+            CopyHotSpot(sender, e);
         }
-        private void OnDeleteItemClick(object sender, EventArgs e)
+        private void OnDeleteHotSpotClick(object sender, EventArgs e)
         {
             DeleteHotSpot();
         }
-        private void OnCloseRequested(object sender, EventArgs e)
+        private void OnColorClick(object sender, EventArgs e)
         {
             ChooseColor(sender);
         }
         #endregion //canvas and menu handlers
 
         #region "***     Keyboard Handlers    ***"
-        private void MoveSelectedPanelByArrowKey(Keys keyData)
+        private void MoveAllPanelsByArrowKey(Keys keyData)
         {
             Keys keyCode = keyData & Keys.KeyCode;
             foreach (Control c in canvas.Controls)
@@ -530,10 +530,10 @@ namespace hoverCraft
             Keys keyCode = keyData & Keys.KeyCode;
             // With a document loaded, Ctrl plus an arrow moves every panel and the selected-only
             // branch below is never reached.
-            if (IsDocumentLoaded && ctrlDown
+            if (IsMovingAll && ctrlDown
                 && (keyCode == Keys.Up || keyCode == Keys.Down || keyCode == Keys.Left || keyCode == Keys.Right))
             {
-                MoveSelectedPanelByArrowKey(keyData);               //Ctrl + arrow moves every panel
+                MoveAllPanelsByArrowKey(keyData);               //Ctrl + arrow moves every panel
                 return true;
             }
             if (SelectedControl != null)
@@ -628,15 +628,15 @@ namespace hoverCraft
                 e.Handled = true;
                 // Escape ends preview and returns every cursor to the default before finishing
                 // editing.
-                if (IsPreviewing)
+                if (IsPlacingHotSpot)
                 {
-                    IsPreviewing = false;
+                    IsPlacingHotSpot = false;
                     CanvasPanel.Cursor = Cursors.Default;
                     EditorHost.Cursor = Cursors.Default;
                     canvas.Cursor = Cursors.Default;
                     this.Cursor = Cursors.Default;
                 }
-                if (IsDocumentLoaded) FinishEditing(sender, new EventArgs());
+                if (IsMovingAll) FinishEditing(sender, new EventArgs());
             }
         }
         #endregion //keyboard handlers
@@ -645,7 +645,7 @@ namespace hoverCraft
         private void OnMenuItemSelected(object sender, EventArgs e)
         {
             ToolStripMenuItem selected = sender as ToolStripMenuItem;
-            CheckOnlySelectedMenuItem(EditMenuItem, selected);
+            CheckOnlySelectedMenuItem(DetailsMenu, selected);
         }
         private void CheckOnlySelectedMenuItem(ToolStripMenuItem parent, ToolStripMenuItem selected)
         {
@@ -666,7 +666,7 @@ namespace hoverCraft
             if (AutoSaveEnabled) return;
             if (SelectedControl == null) return;
             Form1.HS_Panel hsPanel = SelectedControl as Form1.HS_Panel;
-            hsPanel.DtlFixed = FormatMenu.Checked;
+            hsPanel.DtlFixed = FixedMenuItem.Checked;
             hsPanel.NeedsSaving = true;
         }
         private void OnScreenRightCheckChanged(object sender, EventArgs e)
@@ -674,7 +674,7 @@ namespace hoverCraft
             if (AutoSaveEnabled) return;
             if (SelectedControl == null) return;
             Form1.HS_Panel hsPanel = SelectedControl as Form1.HS_Panel;
-            hsPanel.DtlScreenRight = CopyMenuItem.Checked;
+            hsPanel.DtlScreenRight = ScreenRightMenuItem.Checked;
             hsPanel.NeedsSaving = true;
         }
         private void OnHoverCheckChanged(object sender, EventArgs e)
@@ -682,7 +682,7 @@ namespace hoverCraft
             if (AutoSaveEnabled) return;
             if (SelectedControl == null) return;
             Form1.HS_Panel hsPanel = SelectedControl as Form1.HS_Panel;
-            hsPanel.DtlHover = TableMenu.Checked;
+            hsPanel.DtlHover = HoverMenuItem.Checked;
             hsPanel.NeedsSaving = true;
         }
         private void OnCenterScreenCheckChanged(object sender, EventArgs e)
@@ -690,7 +690,7 @@ namespace hoverCraft
             if (AutoSaveEnabled) return;
             if (SelectedControl == null) return;
             Form1.HS_Panel hsPanel = SelectedControl as Form1.HS_Panel;
-            hsPanel.DtlCenterScreen = ToolsMenu.Checked;
+            hsPanel.DtlCenterScreen = CenterScreenMenuItem.Checked;
             hsPanel.NeedsSaving = true;
         }
         private void LoadPanelOptionChecks(object sender, EventArgs e)
@@ -698,10 +698,10 @@ namespace hoverCraft
             if (SelectedControl == null) return;
             Form1.HS_Panel hsPanel = SelectedControl as Form1.HS_Panel;
             // Loads the selected panel's options into the menu checks.
-            FormatMenu.Checked = hsPanel.DtlFixed;
-            CopyMenuItem.Checked = hsPanel.DtlScreenRight;
-            TableMenu.Checked = hsPanel.DtlHover;
-            ToolsMenu.Checked = hsPanel.DtlCenterScreen;
+            FixedMenuItem.Checked = hsPanel.DtlFixed;
+            ScreenRightMenuItem.Checked = hsPanel.DtlScreenRight;
+            HoverMenuItem.Checked = hsPanel.DtlHover;
+            CenterScreenMenuItem.Checked = hsPanel.DtlCenterScreen;
         }
         private void ChooseDefaultFont(object sender, EventArgs e)
         {
@@ -718,11 +718,11 @@ namespace hoverCraft
                 hoverCraft.Properties.Settings.Default.Save();
                 htmlEditor.DefaultFontFamily = DefaultFontName;
                 htmlEditor.DefaultFontSizeInPt = DefaultFontSize.ToString() + StringLookup.StringTable.GetString(6338);
-                FontPreviewBox.Font = new Font(DefaultFontName, FontPreviewBox.Font.Size, FontStyle.Regular);
+                HintTextBox.Font = new Font(DefaultFontName, HintTextBox.Font.Size, FontStyle.Regular);
             }
             LayoutPanel.Visible = false;
         }
-        private void ShowCenteredOverlay(object sender, EventArgs e)
+        private void ShowDefaultFontPanel(object sender, EventArgs e)
         {
             LayoutPanel.Parent = this;
             // Centers the overlay on the form. Example: form 800 high with a 200-high overlay puts
@@ -732,7 +732,7 @@ namespace hoverCraft
             LayoutPanel.BringToFront();
             LayoutPanel.Visible = true;
         }
-        private void HideOverlay(object sender, EventArgs e)
+        private void HideDefaultFontPanel(object sender, EventArgs e)
         {
             LayoutPanel.Visible = false;
         }
@@ -742,7 +742,7 @@ namespace hoverCraft
         #region "***     Cloud Methods    ***"
         #region "***  Cloud Related Handlers ***"
 
-        private void OpenSearchInBrowser(object sender, EventArgs e)
+        private void ViewPageInBrowser(object sender, EventArgs e)
         {
             // With no project open, the data directory is opened instead of a project page.
             if (projectName == null || projectName.Trim().Length == 0)

@@ -148,10 +148,10 @@ namespace HoverCraft.Tests
                 app.AddHotspot(280, 30);
                 var order = app.Hotspots;
                 app.ClickCanvas(order[0].Left + 5, order[0].Top + 5);
-                app.Click("SaveMenuItem");
+                app.Click("NextHotSpotMenuItem");
                 Assert.Same(order[1], app.Selected);
-                app.Click("SaveMenuItem");
-                app.Click("SaveMenuItem");
+                app.Click("NextHotSpotMenuItem");
+                app.Click("NextHotSpotMenuItem");
                 Assert.Same(order[0], app.Selected);
                 Assert.True(Handles(app)[0].Visible);
             }
@@ -170,14 +170,14 @@ namespace HoverCraft.Tests
                 spot.PenClr = Color.Lime;
                 spot.DtlHover = true;
                 spot.DtlWidth = 300;
-                app.Click("CutMenuItem");
+                app.Click("CopyHotSpotMenuItem");
                 Form1.HS_Panel copy = app.Selected;
                 Assert.NotSame(spot, copy);
                 Assert.Equal(new Rectangle(90, 30, 60, 40), copy.Bounds);
                 Assert.Equal(new object[] { "Boat house", "<p>Built 1902</p>", Color.Lime, true, 300, -1 },
                     new object[] { copy.HintText, copy.DetailsText, copy.PenClr, copy.DtlHover, copy.DtlWidth, copy.ID });
                 Assert.True(copy.NeedsSaving);
-                app.Click("CloseMenuItem");
+                app.Click("SaveMenuItem");
                 Assert.Equal(2, TestApp.Query("SELECT * FROM tblHotSpots WHERE hs_hint = 'Boat house'").Rows.Count);
             }
         }
@@ -189,7 +189,7 @@ namespace HoverCraft.Tests
             {
                 app.NewProject("Harbour");
                 app.AddHotspot(20, 30);
-                app.Click("CloseMenuItem");
+                app.Click("SaveMenuItem");
                 app.AddHotspot(200, 30);
                 app.Click("HintLabel");
                 Assert.Single(app.Hotspots);
@@ -235,8 +235,8 @@ namespace HoverCraft.Tests
             {
                 app.NewProject("Harbour");
                 Form1.HS_Panel first = app.AddHotspot(20, 30);
-                TextBox hint = app.Get<TextBox>("FontPreviewBox");
-                app.Click("FontPreviewBox");
+                TextBox hint = app.Get<TextBox>("HintTextBox");
+                app.Click("HintTextBox");
                 hint.Text = "Boat house";
                 // Leaving the hint box validates it.
                 app.Get<Button>("ApplyButton2").Focus();
@@ -246,7 +246,7 @@ namespace HoverCraft.Tests
                 Assert.Equal("", second.HintText);
                 app.ClickCanvas(25, 35);
                 Assert.Equal("Boat house", hint.Text);
-                app.Click("CloseMenuItem");
+                app.Click("SaveMenuItem");
                 Assert.Equal("Boat house", TestApp.Query("SELECT hs_hint FROM tblHotSpots WHERE hs_left = 20").Rows[0][0]);
                 Assert.Equal("", TestApp.Query("SELECT hs_hint FROM tblHotSpots WHERE hs_left = 200").Rows[0][0]);
             }
@@ -309,24 +309,24 @@ namespace HoverCraft.Tests
                 app.NewProject("Harbour");
                 Form1.HS_Panel spot = app.AddHotspot(20, 30);
                 TestApp.Raise(app.Get<WinFormHtmlEditor>("htmlEditor"), "OnEnter", EventArgs.Empty);
-                Assert.True(app.Get<ToolStripMenuItem>("EditMenuItem").Enabled);
-                app.Get<ToolStripMenuItem>("EditMenuItem").ShowDropDown();
-                app.Get<ToolStripMenuItem>("EditMenuItem").HideDropDown();
-                Assert.True(app.Get<ToolStripMenuItem>("ToolsMenu").Checked);
+                Assert.True(app.Get<ToolStripMenuItem>("DetailsMenu").Enabled);
+                app.Get<ToolStripMenuItem>("DetailsMenu").ShowDropDown();
+                app.Get<ToolStripMenuItem>("DetailsMenu").HideDropDown();
+                Assert.True(app.Get<ToolStripMenuItem>("CenterScreenMenuItem").Checked);
 
-                app.Click("FormatMenu");
+                app.Click("FixedMenuItem");
                 Assert.Equal(new[] { true, false, false, false }, new[] { spot.DtlFixed, spot.DtlCenterScreen, spot.DtlHover, spot.DtlScreenRight });
-                app.Click("CopyMenuItem");
+                app.Click("ScreenRightMenuItem");
                 Assert.Equal(new[] { false, false, false, true }, new[] { spot.DtlFixed, spot.DtlCenterScreen, spot.DtlHover, spot.DtlScreenRight });
                 // Hover is offered only while "all centre screen" is off.
-                app.Get<ToolStripMenuItem>("AccountMenu").Checked = false;
-                app.Click("TableMenu");
+                app.Get<ToolStripMenuItem>("AllCenterScreenMenuItem").Checked = false;
+                app.Click("HoverMenuItem");
                 Assert.Equal(new[] { false, false, true, false }, new[] { spot.DtlFixed, spot.DtlCenterScreen, spot.DtlHover, spot.DtlScreenRight });
 
-                app.Click("AccountMenu");
+                app.Click("AllCenterScreenMenuItem");
                 Assert.True(spot.DtlCenterScreen);
                 Assert.False(spot.DtlHover);
-                Assert.False(app.Get<ToolStripMenuItem>("TableMenu").Enabled);
+                Assert.False(app.Get<ToolStripMenuItem>("HoverMenuItem").Enabled);
             }
         }
 
@@ -382,7 +382,7 @@ namespace HoverCraft.Tests
                 app.NewProject("Harbour");
                 TextBox width = app.Get<TextBox>("ReplaceBox");
                 TextBox height = app.Get<TextBox>("SearchBox");
-                app.Click("AboutMenuItem");
+                app.Click("HotSpotSizeMenuItem");
                 Assert.True(app.Get<Panel>("SearchPanel").Visible);
                 Assert.Equal(new[] { "90", "100" }, new[] { width.Text, height.Text });
 
@@ -420,7 +420,7 @@ namespace HoverCraft.Tests
         {
             using (TestApp app = TestApp.Start())
             {
-                app.Click("ImageMenu");
+                app.Click("DefaultFontMenuItem");
                 Assert.True(app.Get<Panel>("LayoutPanel").Visible);
                 app.Get<FontDialog>("FontPicker").Font = new Font(FontFamily.GenericSerif, 14.5f);
                 using (new Dialogs(Dialogs.Button("OK")))
@@ -450,7 +450,7 @@ namespace HoverCraft.Tests
                 app.NewProject("Harbour");
                 Form1.HS_Panel first = app.AddHotspot(20, 30);
                 Form1.HS_Panel second = app.AddHotspot(200, 40);
-                app.Click("PrintMenuItem");
+                app.Click("MoveAllMenuItem");
                 Assert.True(app.Get<Panel>("ZoomPanel").Visible);
                 Assert.False(app.Get<MenuStrip>("MainMenu").Enabled);
                 app.CmdKey(Keys.Control | Keys.Right);
@@ -474,7 +474,7 @@ namespace HoverCraft.Tests
             {
                 using (Dialogs answers = new Dialogs(Dialogs.Button("OK")))
                 {
-                    app.Click("PrintMenuItem");
+                    app.Click("MoveAllMenuItem");
                     Assert.Single(answers.Messages);
                 }
                 Assert.False(app.Get<Panel>("ZoomPanel").Visible);
@@ -488,11 +488,11 @@ namespace HoverCraft.Tests
             {
                 Panel overlay = app.Get<Panel>("SpellPanel");
                 RichTextBox notes = app.Get<RichTextBox>("NotesBox");
-                app.Click("FontMenu");
+                app.Click("AboutMenuItem");
                 Assert.True(overlay.Visible);
                 Assert.Equal(new Size(500, 310), overlay.Size);
                 Assert.StartsWith("hoverCraft", notes.Text);
-                app.Click("OptionsMenu");
+                app.Click("HelpMenuItem");
                 Assert.Equal(new Size(682, 650), overlay.Size);
                 Assert.StartsWith("hoverCraft Help", notes.Text);
                 app.Click("ApplyButton");

@@ -15,13 +15,13 @@ namespace HoverCraft.Tests
             {
                 using (Dialogs answers = new Dialogs(Dialogs.Button("No")))
                 {
-                    app.Click("LanguageMenu");
+                    app.Click("ShareMenuItem");
                     Assert.StartsWith("hoverCraft Preview Mode: Hi.  This menu item is a \"Pro\" feature", answers.Messages.Single());
                 }
                 string shown = null;
                 using (new Dialogs(Dialogs.Button("Yes"), f => { shown = f.GetType().Name; f.BeginInvoke(new Action(f.Close)); }))
                 {
-                    app.Click("LanguageMenu");
+                    app.Click("ShareMenuItem");
                 }
                 Assert.Equal("IntelliLockNonProForm", shown);
             }

@@ -41,7 +41,7 @@ namespace HoverCraft.Tests
                 Spot(app, 200, 90, "Plain", "<p>Plain popup</p><img data-src=\"" + map + "\">");
                 using (Dialogs answers = new Dialogs(Dialogs.Button("Yes"), Dialogs.Button("OK")))
                 {
-                    app.Click("PublishMenuItem");
+                    app.Click("WritePageMenuItem");
                     Assert.Equal("SUCCESS: SUCCESSFULLY CONVERTED DIV ABSOLUTE TO GALLERY WIDGET!", answers.Messages.Last());
                 }
                 Assert.Equal(5, TestApp.Query("SELECT * FROM tblHotSpots").Rows.Count);
@@ -83,10 +83,10 @@ namespace HoverCraft.Tests
                 app.NewProject("Harbour", 300, 200);
                 Spot(app, 20, 30, "Empty", "<p>&nbsp;</p>");
                 Spot(app, 120, 30, "Kept", "<p>Kept popup</p>");
-                app.Click("CloseMenuItem");
+                app.Click("SaveMenuItem");
                 using (Dialogs answers = new Dialogs(Dialogs.Button("OK")))
                 {
-                    app.Click("PublishMenuItem");
+                    app.Click("WritePageMenuItem");
                     Assert.Single(answers.Messages);
                 }
                 string page = File.ReadAllText(Path.Combine(TestApp.Documents, "Harbour", "Harbour.html"));

@@ -38,12 +38,12 @@ namespace HoverCraft.Tests
                 string pic = TestApp.Picture("other.png", 50, 50);
                 using (Dialogs answers = new Dialogs(Dialogs.File(pic), Dialogs.Name("Garden"), Dialogs.Button("OK"), Dialogs.Button("Cancel")))
                 {
-                    app.Click("InsertMenu");
+                    app.Click("NewProjectMenuItem");
                     Assert.Contains("Error: Project already exists", answers.Messages);
                 }
                 using (Dialogs answers = new Dialogs(Dialogs.File(pic), Dialogs.Name("  "), Dialogs.Button("OK")))
                 {
-                    app.Click("InsertMenu");
+                    app.Click("NewProjectMenuItem");
                     Assert.Contains("Nothing done: You have not entered a name.", answers.Messages);
                 }
                 Assert.Single(TestApp.Query("SELECT * FROM tblMasterProjects").Rows);
@@ -57,7 +57,7 @@ namespace HoverCraft.Tests
             {
                 app.NewProject("Garden");
                 ArgumentException stop = Assert.Throws<ArgumentException>(
-                    () => TestApp.Raise(app.Get<ToolStripMenuItem>("EditMenu"), "OnMouseEnter", EventArgs.Empty));
+                    () => TestApp.Raise(app.Get<ToolStripMenuItem>("ProjectsMenu"), "OnMouseEnter", EventArgs.Empty));
                 Assert.Contains("does not belong to table", stop.Message);
             }
         }
@@ -71,7 +71,7 @@ namespace HoverCraft.Tests
                 hoverCraft.Form1.HS_Panel first = app.AddHotspot(20, 30);
                 app.AddHotspot(150, 60);
                 app.Get<TextBox>("HtmlTitleTextBox").Text = "Harbour tour";
-                app.Click("CloseMenuItem");
+                app.Click("SaveMenuItem");
 
                 DataTable spots = TestApp.Query("SELECT * FROM tblHotSpots ORDER BY hs_left");
                 long project = (long)TestApp.Query("SELECT ID FROM tblMasterProjects").Rows[0][0];
@@ -87,7 +87,7 @@ namespace HoverCraft.Tests
                 int moved = app.Hotspots.Single(h => h.Left == 20).ID;
                 app.ClickCanvas(25, 35);
                 app.CmdKey(Keys.Control | Keys.Down);
-                app.Click("CloseMenuItem");
+                app.Click("SaveMenuItem");
                 app.Reopen();
                 Assert.Equal(2, app.Hotspots.Count);
                 Assert.Contains(app.Hotspots, h => h.ID == moved && h.Top == 31 && h.Left == 20);
@@ -100,7 +100,7 @@ namespace HoverCraft.Tests
         {
             using (TestApp app = TestApp.Start())
             {
-                Assert.False(app.Get<ToolStripMenuItem>("CloseMenuItem").Enabled);
+                Assert.False(app.Get<ToolStripMenuItem>("SaveMenuItem").Enabled);
                 using (Dialogs answers = new Dialogs(Dialogs.Button("OK")))
                 {
                     app.KeyDown(Keys.Control | Keys.S);
@@ -118,7 +118,7 @@ namespace HoverCraft.Tests
                 app.NewProject("Harbour");
                 app.AddHotspot(20, 30);
                 app.AddHotspot(150, 60);
-                app.Click("CloseMenuItem");
+                app.Click("SaveMenuItem");
                 using (Dialogs answers = new Dialogs(Dialogs.Name("Harbour"), Dialogs.Button("OK"), Dialogs.Button("Cancel")))
                 {
                     app.Click("SaveAsMenuItem");
@@ -147,7 +147,7 @@ namespace HoverCraft.Tests
                 string pic = TestApp.Picture("bigger.png", 500, 400);
                 using (Dialogs answers = new Dialogs(Dialogs.Button("Yes"), Dialogs.File(pic)))
                 {
-                    TestApp.StopsAtHiddenName(() => app.Click("PrintPreviewMenuItem"));
+                    TestApp.StopsAtHiddenName(() => app.Click("ChangePictureMenuItem"));
                     Assert.Single(answers.Messages);
                 }
                 Assert.Single(TestApp.Query("SELECT * FROM tblHotSpots").Rows);
@@ -168,16 +168,16 @@ namespace HoverCraft.Tests
             {
                 app.NewProject("Harbour");
                 app.AddHotspot(20, 30);
-                app.Click("CloseMenuItem");
+                app.Click("SaveMenuItem");
                 using (new Dialogs(Dialogs.Button("No")))
                 {
-                    app.Click("ExportMenuItem");
+                    app.Click("DeleteProjectMenuItem");
                 }
                 Assert.Single(TestApp.Query("SELECT * FROM tblMasterProjects").Rows);
                 // Yes reloads the project first, through OpenProject, which ends in the hidden lookup.
                 using (new Dialogs(Dialogs.Button("Yes")))
                 {
-                    TestApp.StopsAtHiddenName(() => app.Click("ExportMenuItem"));
+                    TestApp.StopsAtHiddenName(() => app.Click("DeleteProjectMenuItem"));
                 }
                 Assert.Single(TestApp.Query("SELECT * FROM tblHotSpots").Rows);
             }
@@ -246,7 +246,7 @@ namespace HoverCraft.Tests
                 string zip = Package();
                 using (Dialogs answers = new Dialogs(Dialogs.File(zip), Dialogs.Name("Lake"), Dialogs.Button("OK")))
                 {
-                    app.Click("SaveProjectMenuItem");
+                    app.Click("LoadPackageMenuItem");
                     Assert.Contains("Loaded: Lake has been loaded into the database.  ** Load More Projects To Database **", answers.Messages);
                 }
                 DataTable project = TestApp.Query("SELECT * FROM tblMasterProjects");
@@ -277,7 +277,7 @@ namespace HoverCraft.Tests
                 try
                 {
                     app.Click("OpenFolderMenuItem");
-                    app.Click("ImportMenuItem");
+                    app.Click("AppDataFolderMenuItem");
                 }
                 finally
                 {
@@ -300,7 +300,7 @@ namespace HoverCraft.Tests
                 app.AddHotspot(20, 30);
                 using (Dialogs answers = new Dialogs(Dialogs.Button("Cancel")))
                 {
-                    app.Click("RecentMenuItem");
+                    app.Click("ExitMenuItem");
                     Assert.Single(answers.Messages);
                 }
                 Assert.True(app.Form.Visible);

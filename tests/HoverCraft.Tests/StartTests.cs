@@ -17,7 +17,7 @@ namespace HoverCraft.Tests
                 Assert.True(app.Form.Visible);
                 // The installed database was copied into the application data folder and read.
                 Assert.True(File.Exists(TestApp.DbPath));
-                Assert.Empty(app.Get<ToolStripMenuItem>("EditMenu").DropDownItems);
+                Assert.Empty(app.Get<ToolStripMenuItem>("ProjectsMenu").DropDownItems);
                 Assert.False(app.Get<bool>("IsLoading"));
             }
         }

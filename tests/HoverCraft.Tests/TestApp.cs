@@ -172,7 +172,7 @@ namespace HoverCraft.Tests
 
         /// <summary>
         /// Project lookups by the hidden project-name column (SelectCurrentRecord, at the end of
-        /// OpenProject, and OpenRecentDocument) find no such column here: they stop with this error.
+        /// OpenProject, and OpenProjectFromMenu) find no such column here: they stop with this error.
         /// </summary>
         internal static void StopsAtHiddenName(Action action)
         {
@@ -186,7 +186,7 @@ namespace HoverCraft.Tests
             string pic = Picture(name + ".png", width, height);
             using (new Dialogs(Dialogs.File(pic), Dialogs.Name(name)))
             {
-                StopsAtHiddenName(() => Click("InsertMenu"));
+                StopsAtHiddenName(() => Click("NewProjectMenuItem"));
             }
         }
 
