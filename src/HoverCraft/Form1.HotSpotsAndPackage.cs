@@ -21,19 +21,19 @@ namespace hoverCraft
     /// </summary>
     private void FitPanelToControls()
     {
-      int val1_1 = -1;
-      int val1_2 = -1;
+      int right = -1;
+      int bottom = -1;
       foreach (System.Windows.Forms.Control control in this.CanvasPanel.Controls)
       {
-        val1_2 = Convert.ToInt32(Math.Max((double) (control.Top + control.Height), (double) val1_2));
-        val1_1 = Convert.ToInt32(Math.Max((double) (control.Left + control.Width), (double) val1_1));
+        bottom = Math.Max(control.Top + control.Height, bottom);
+        right = Math.Max(control.Left + control.Width, right);
       }
-      if (val1_1 < 200)
-        val1_1 = 200;
-      if (val1_2 < 100)
-        val1_2 = 100;
-      this.CanvasPanel.Width = val1_1;
-      this.CanvasPanel.Height = val1_2;
+      if (right < 200)
+        right = 200;
+      if (bottom < 100)
+        bottom = 100;
+      this.CanvasPanel.Width = right;
+      this.CanvasPanel.Height = bottom;
     }
 
     private void OnCanvasMouseUp(object sender, MouseEventArgs e)
@@ -65,7 +65,7 @@ namespace hoverCraft
     private void ClearSelection()
     {
       this.LogoBox.Enabled = this.HintLabel.Enabled = false;
-      Form1.SelectedControl = (Control) null;
+      Form1.SelectedControl = null;
       // Hides all nine handles along with clearing the selection, so no handle is left behind on
       // an unselected region.
       Form1.ResizeHandles[Form1.TopLeftHandle].Visible = Form1.ResizeHandles[Form1.TopHandle].Visible = Form1.ResizeHandles[Form1.TopRightHandle].Visible = Form1.ResizeHandles[Form1.RightHandle].Visible = false;
@@ -82,9 +82,9 @@ namespace hoverCraft
       for (int index = 0; index < 9; ++index)
       {
         Form1.ResizeHandles[index] = new Form1.resizeHSHandle();
-        Form1.ResizeHandles[index].Parent = (Control) this.canvas;
+        Form1.ResizeHandles[index].Parent = this.canvas;
         Form1.ResizeHandles[index].Visible = false;
-        Form1.ResizeHandles[index].Tag = (object) index.ToString();
+        Form1.ResizeHandles[index].Tag = index.ToString();
         Form1.ResizeHandles[index].Name = "handle" + index.ToString();
       }
       Form1.ResizeHandles[Form1.RightHandle].Cursor = Form1.ResizeHandles[Form1.LeftHandle].Cursor = Cursors.SizeWE;
@@ -92,7 +92,7 @@ namespace hoverCraft
       Form1.ResizeHandles[Form1.TopRightHandle].Cursor = Form1.ResizeHandles[Form1.BottomLeftHandle].Cursor = Cursors.SizeNESW;
       Form1.ResizeHandles[Form1.TopHandle].Cursor = Form1.ResizeHandles[Form1.BottomHandle].Cursor = Cursors.SizeNS;
       Form1.ResizeHandles[Form1.MoveHandle].Cursor = Cursors.Hand;
-      Form1.ResizeHandles[Form1.MoveHandle].Image = (Image) Properties.Resources.sizeAll;
+      Form1.ResizeHandles[Form1.MoveHandle].Image = Properties.Resources.sizeAll;
       Form1.ResizeHandles[Form1.MoveHandle].Size = Properties.Resources.sizeAll.Size;
       Form1.ResizeHandles[Form1.MoveHandle].BorderStyle = BorderStyle.None;
     }
@@ -141,46 +141,42 @@ namespace hoverCraft
       {
         this.Cursor = Cursors.Default;
       }
-      Form1.HS_Panel sender1 = new Form1.HS_Panel();
-      sender1.ID = -1;
-      sender1.Visible = false;
-      sender1.Parent = (Control) this.canvas;
-      Form1.HS_Panel hsPanel = sender1;
-      string str1 = "HS";
+      Form1.HS_Panel panel = new Form1.HS_Panel();
+      panel.ID = -1;
+      panel.Visible = false;
+      panel.Parent = this.canvas;
       // The post-increment gives each new region a distinct "HS" name number.
-      int counter = this.HotSpotNameCounter++;
-      hsPanel.Name = str1 + counter.ToString();
-      sender1.BorderStyle = BorderStyle.None;
-      sender1.BackColor = Color.Transparent;
-      sender1.Top = e.Y;
-      sender1.Left = e.X;
+      panel.Name = "HS" + this.HotSpotNameCounter++.ToString();
+      panel.BorderStyle = BorderStyle.None;
+      panel.BackColor = Color.Transparent;
+      panel.Top = e.Y;
+      panel.Left = e.X;
       // NewHSsize is "width,height". A value without a comma makes the index 1 lookup throw.
-      string str = Properties.Settings.Default.NewHSsize;
-      string[] strArray = str.Split(',');
-      sender1.Height = Convert.ToInt32(strArray[1]);
-      sender1.Width = Convert.ToInt32(strArray[0]);
-      sender1.TabStop = false;
-      sender1.NeedsSaving = true;
-      sender1.BringToFront();
-      this.HintTooltip.SetToolTip((Control) sender1, "Click to make me transparent.");
-      sender1.LocationChanged += new EventHandler(this.OnPanelChanged);
-      sender1.SizeChanged += new EventHandler(this.OnPanelChanged);
-      sender1.DetailsText = "";
-      Form1.SelectedControl = (Control) sender1;
-      sender1.PenClr = this.DefaultPenColor;
-      sender1.DtlTop = 2;
-      sender1.DtlLeft = 2;
-      sender1.DtlHeight = 220;
-      sender1.DtlWidth = 642;
-      sender1.DtlFixed = false;
-      sender1.DtlCenter = false;
-      sender1.DtlHover = false;
+      string[] size = Properties.Settings.Default.NewHSsize.Split(',');
+      panel.Height = Convert.ToInt32(size[1]);
+      panel.Width = Convert.ToInt32(size[0]);
+      panel.TabStop = false;
+      panel.NeedsSaving = true;
+      panel.BringToFront();
+      this.HintTooltip.SetToolTip(panel, "Click to make me transparent.");
+      panel.LocationChanged += new EventHandler(this.OnPanelChanged);
+      panel.SizeChanged += new EventHandler(this.OnPanelChanged);
+      panel.DetailsText = "";
+      Form1.SelectedControl = panel;
+      panel.PenClr = this.DefaultPenColor;
+      panel.DtlTop = 2;
+      panel.DtlLeft = 2;
+      panel.DtlHeight = 220;
+      panel.DtlWidth = 642;
+      panel.DtlFixed = false;
+      panel.DtlCenter = false;
+      panel.DtlHover = false;
       this.CenterScreenMenuItem.Checked = true;
-      sender1.DtlCenterScreen = true;
-      sender1.DtlScreenRight = false;
+      panel.DtlCenterScreen = true;
+      panel.DtlScreenRight = false;
       // The handles are brought to front after the new panel so they stay above it and can still
       // be clicked.
-      Form1.setHSHandlePositions((object) sender1);
+      Form1.setHSHandlePositions(panel);
       Form1.ResizeHandles[Form1.TopLeftHandle].BringToFront();
       Form1.ResizeHandles[Form1.TopHandle].BringToFront();
       Form1.ResizeHandles[Form1.TopRightHandle].BringToFront();
@@ -206,7 +202,7 @@ namespace hoverCraft
         if (control is Form1.HS_Panel)
         {
           Form1.HS_Panel layer = control as Form1.HS_Panel;
-          Pen pen = new Pen(layer.PenClr, (float) penWidth);
+          Pen pen = new Pen(layer.PenClr, penWidth);
           Rectangle rect = new Rectangle(control.Left, control.Top, control.Width, control.Height);
           e.Graphics.DrawRectangle(pen, rect);
           pen.Dispose();
@@ -248,9 +244,8 @@ namespace hoverCraft
     /// </summary>
     private int QueryProjectId(string projectName)
     {
-      ConnectionStringSettings connectionString = ConfigurationManager.ConnectionStrings[1];
-      string connectionString1 = connectionString.ConnectionString;
-      System.Data.SQLite.SQLiteConnection connection = new System.Data.SQLite.SQLiteConnection(connectionString1);
+      string connectionString = ConfigurationManager.ConnectionStrings[1].ConnectionString;
+      System.Data.SQLite.SQLiteConnection connection = new System.Data.SQLite.SQLiteConnection(connectionString);
       connection.Open();
       DataTable dataTable = new DataTable();
       System.Data.SQLite.SQLiteDataAdapter adapter = new System.Data.SQLite.SQLiteDataAdapter("select id from tblMasterProjects where projName = @projName", connection);
@@ -262,7 +257,7 @@ namespace hoverCraft
       catch (Exception ex)
       {
         string text = "Error querying tblMasterProjects for " + projectName + " in Spin.sdf: " + ex.Message;
-        int num1 = (int) MessageBox.Show(text, "Error");
+        MessageBox.Show(text, "Error");
         adapter.Dispose();
         connection.Close();
         connection.Dispose();
@@ -271,9 +266,9 @@ namespace hoverCraft
       adapter.Dispose();
       connection.Close();
       connection.Dispose();
-      int int32 = Convert.ToInt32(dataTable.Rows[0][0]);
+      int id = Convert.ToInt32(dataTable.Rows[0][0]);
       dataTable.Dispose();
-      return int32;
+      return id;
     }
 
     private bool InsertProject(string sLine, ref string projectName)
@@ -293,15 +288,15 @@ namespace hoverCraft
         // A non-empty master_image value is decoded from base64 and loaded as an Image only to
         // confirm it is a picture. The raw bytes are what get stored. If decoding or loading
         // throws, control falls through and the text itself is stored instead.
-        if ((!(HSName == "master_image") ? 0 : (HSValue != "" ? 1 : 0)) != 0)
+        if (HSName == "master_image" && HSValue != "")
         {
           try
           {
             byte[] buffer = Convert.FromBase64String(HSValue);
             MemoryStream memoryStream = new MemoryStream(buffer, 0, buffer.Length);
-            Image image = Image.FromStream((Stream) memoryStream);
+            Image image = Image.FromStream(memoryStream);
             byte[] array = memoryStream.ToArray();
-            row[HSName] = (object) array;
+            row[HSName] = array;
             image.Dispose();
             memoryStream.Dispose();
             continue;
@@ -314,14 +309,14 @@ namespace hoverCraft
         // the field is set to DBNull instead of aborting the import.
         try
         {
-          row[HSName] = (object) HSValue;
+          row[HSName] = HSValue;
         }
         catch
         {
           row[HSName] = DBNull.Value;
         }
       }
-      row["projName"] = (object) projectName;
+      row["projName"] = projectName;
       row.EndEdit();
       this.SpinData.tblMasterProjects.Rows.Add(row);
       try
@@ -331,7 +326,7 @@ namespace hoverCraft
       catch (Exception ex)
       {
         this.Cursor = Cursors.Default;
-        int num1 = (int) MessageBox.Show("Error saving project in Spin.sdf: " + ex.ToString());
+        MessageBox.Show("Error saving project in Spin.sdf: " + ex.ToString());
         return false;
       }
       return true;
@@ -352,100 +347,100 @@ namespace hoverCraft
       hoverCraft.genericDialogForm genericDialogForm = new hoverCraft.genericDialogForm();
       genericDialogForm.Hintlabel.Text = "Please type the name of the project to load.";
       genericDialogForm.Typelabel.Text = "";
-      int num1 = (int) genericDialogForm.ShowDialog();
+      genericDialogForm.ShowDialog();
       string text = genericDialogForm.textBox1.Text.Trim();
       text = RemoveInvalidFileNameChars(text);
       if (text.Length < 1)
       {
-        int num2 = (int) MessageBox.Show("Warning...Your project name must contain at least one letter or number.", "File Name Error");
+        MessageBox.Show("Warning...Your project name must contain at least one letter or number.", "File Name Error");
       }
       else
       {
         this.Cursor = Cursors.WaitCursor;
-        int num3 = -1;
-        int num4 = -1;
+        int projectEnd = -1;
+        int hotSpotsStart = -1;
         using (Ionic.Zip.ZipFile zipFile = ZipFile.Read(this.OpenFilePicker.FileName))
         {
           foreach (ZipEntry zipEntry in zipFile)
           {
             MemoryStream memoryStream = new MemoryStream();
-            zipEntry.Extract((Stream) memoryStream);
+            zipEntry.Extract(memoryStream);
             // Entries are matched by a substring of the file name, so a name containing ".txt"
             // anywhere is treated as the project text.
-            if (zipEntry.FileName.ToString().Contains(".txt"))
+            if (zipEntry.FileName.Contains(".txt"))
             {
               memoryStream.Position = 0L;
-              StreamReader streamReader = new StreamReader((Stream) memoryStream);
-              string str1 = streamReader.ReadToEnd();
+              StreamReader streamReader = new StreamReader(memoryStream);
+              string rawText = streamReader.ReadToEnd();
               streamReader.Dispose();
               // Carriage returns are removed so that the fixed offsets used below line up.
-              string str2 = str1.Replace("\r", string.Empty);
-              num3 = str2.IndexOf("**PROJECTEND**", 0);
-              string vLine = str2.Substring(0, num3);
+              string packageText = rawText.Replace("\r", string.Empty);
+              projectEnd = packageText.IndexOf("**PROJECTEND**", 0);
+              string vLine = packageText.Substring(0, projectEnd);
               if (!this.InsertProject(vLine, ref text))
               {
                 this.Cursor = Cursors.Default;
                 return;
               }
               // The id read back here becomes hs_spin_id on every hot-spot row inserted below.
-              int val = this.QueryProjectId(text);
-              if (val == -1)
+              int projectId = this.QueryProjectId(text);
+              if (projectId == -1)
               {
                 this.Cursor = Cursors.Default;
                 return;
               }
-              int num5 = -1;
-              string HSName1 = "";
+              int position = -1;
+              string HSName = "";
               string HSValue = "";
               int count = 0;
               // The hot-spot section starts 21 characters after the start of "**PROJECTEND**".
               // That is the 14-character marker plus 7 more. The count is exact only because every
               // "\r" was stripped above, so line breaks are a single character each.
-              num4 = num3 + 21;
-              int num6 = str2.IndexOf("**HOTSPOTSEND**", num4);
-              if (num6 != -1)
+              hotSpotsStart = projectEnd + 21;
+              int hotSpotsEnd = packageText.IndexOf("**HOTSPOTSEND**", hotSpotsStart);
+              if (hotSpotsEnd != -1)
               {
-                string sLine = str2.Substring(num4, num6 - num4);
+                string sLine = packageText.Substring(hotSpotsStart, hotSpotsEnd - hotSpotsStart);
                 // The first pair of the hot-spot section holds the number of hot spots. If it
                 // cannot be read, the count becomes 0 and the loop below does not run.
-                num5 = this.ReadTokenPair(0, sLine, ref HSName1, ref HSValue);
-                if (num5 != -1)
+                position = this.ReadTokenPair(0, sLine, ref HSName, ref HSValue);
+                if (position != -1)
                   count = Convert.ToInt32(HSValue);
                 else
                   count = 0;
                 // Rereads from the start of the section, so the first pair read in each row loop
                 // is the count pair again when spot is 0.
-                num5 = 0;
+                position = 0;
                 this.LoadProgress.Value = 0;
                 this.LoadProgress.Maximum = count;
                 this.LoadProgress.Visible = true;
                 this.LoadProgress.BringToFront();
                 for (int spot = 0; spot < count; ++spot)
                 {
-                  num5 = this.ReadTokenPair(num5, sLine, ref HSName1, ref HSValue);
-                  DataRow row1 = this.SpinData.tblHotSpots.NewRow();
-                  row1.BeginEdit();
-                  row1["hs_spin_id"] = (object) val;
+                  position = this.ReadTokenPair(position, sLine, ref HSName, ref HSValue);
+                  DataRow hotSpotRow = this.SpinData.tblHotSpots.NewRow();
+                  hotSpotRow.BeginEdit();
+                  hotSpotRow["hs_spin_id"] = projectId;
                   // Column 0 is skipped and column 1 is filled from hs_spin_id above. Each remaining
                   // column takes one name/value pair by name, so the file's names must match the
                   // table's column names. An empty value is stored as DBNull.
                   for (int index = 2; index < this.SpinData.tblHotSpots.Columns.Count; ++index)
                   {
-                    num5 = this.ReadTokenPair(num5, sLine, ref HSName1, ref HSValue);
+                    position = this.ReadTokenPair(position, sLine, ref HSName, ref HSValue);
                     if (HSValue.Length == 0)
-                      row1[HSName1] = DBNull.Value;
+                      hotSpotRow[HSName] = DBNull.Value;
                     else
-                      row1[HSName1] = (object) HSValue;
+                      hotSpotRow[HSName] = HSValue;
                   }
-                  row1.EndEdit();
-                  this.SpinData.tblHotSpots.Rows.Add(row1);
+                  hotSpotRow.EndEdit();
+                  this.SpinData.tblHotSpots.Rows.Add(hotSpotRow);
                   try
                   {
-                    this.hotSpotsAdapter.Update(row1);
+                    this.hotSpotsAdapter.Update(hotSpotRow);
                   }
                   catch (Exception ex)
                   {
-                    int num2 = (int) MessageBox.Show("Error loading this hot spot project file into database..." + ex.ToString());
+                    MessageBox.Show("Error loading this hot spot project file into database..." + ex.ToString());
                     this.LoadProgress.Visible = false;
                     return;
                   }
@@ -457,31 +452,31 @@ namespace hoverCraft
             // Each project's files go into a folder named after the project, under the all-users
             // profile. The check runs for every zip entry, but the folder is created only once.
             string path = Path.Combine(Environment.ExpandEnvironmentVariables("%AllUsersProfile%"), "SPIN3000\\Projects");
-            string str3 = path + "\\" + text + "\\";
-            if (!Directory.Exists(str3))
+            string projectFolder = path + "\\" + text + "\\";
+            if (!Directory.Exists(projectFolder))
             {
               try
               {
-                Directory.CreateDirectory(str3);
+                Directory.CreateDirectory(projectFolder);
               }
               catch (Exception ex)
               {
                 this.Cursor = Cursors.Default;
-                int num2 = (int) MessageBox.Show(ex.ToString());
+                MessageBox.Show(ex.ToString());
                 return;
               }
             }
-            if (zipEntry.FileName.ToString().Contains(".jpg"))
+            if (zipEntry.FileName.Contains(".jpg"))
             {
-              // str3 already ends in a backslash, so this path contains a doubled separator, which
+              // projectFolder already ends in a backslash, so this path contains a doubled separator, which
               // Windows accepts.
-              string path2 = str3 + "\\" + text + ".jpg";
+              string path2 = projectFolder + "\\" + text + ".jpg";
               memoryStream.Position = 0L;
-              Image fromStream = Image.FromStream((Stream) memoryStream);
+              Image fromStream = Image.FromStream(memoryStream);
               try
               {
                 using (FileStream jpg = File.Create(path2))
-                  fromStream.Save((Stream) jpg, ImageFormat.Jpeg);
+                  fromStream.Save(jpg, ImageFormat.Jpeg);
               }
               finally
               {
@@ -489,14 +484,14 @@ namespace hoverCraft
                   fromStream.Dispose();
               }
             }
-            if (zipEntry.FileName.ToString().Contains(".ind"))
+            if (zipEntry.FileName.Contains(".ind"))
             {
               // Extract left the stream at its end, so it is rewound before it is copied to the
               // .ind file.
               memoryStream.Position = 0L;
-              string path2 = str3 + "\\" + text + ".ind";
+              string path2 = projectFolder + "\\" + text + ".ind";
               FileStream fileStream = new FileStream(path2, FileMode.Create, FileAccess.Write);
-              memoryStream.WriteTo((Stream) fileStream);
+              memoryStream.WriteTo(fileStream);
               fileStream.Close();
             }
             memoryStream.Dispose();
@@ -504,7 +499,7 @@ namespace hoverCraft
         }
         this.LoadProgress.Visible = false;
         this.Cursor = Cursors.Default;
-        int num7 = (int) MessageBox.Show(text + " has been loaded into the database.  ** Load More Projects To Database **", "Loaded");
+        MessageBox.Show(text + " has been loaded into the database.  ** Load More Projects To Database **", "Loaded");
       }
     }
   }
