@@ -154,7 +154,7 @@ namespace hoverCraft
             this.commandButtonNETCancel.TextOffset = new System.Drawing.Point(0, 0);
             this.commandButtonNETCancel.ToolTipStyle = Namtuk.MyCommandButtonNET.emTooltipStyle.Classic;
             this.commandButtonNETCancel.UseVisualStyleBackColor = false;
-            this.commandButtonNETCancel.Click += new System.EventHandler(this.CreateImage_NonClientMouseDown);
+            this.commandButtonNETCancel.Click += new System.EventHandler(this.commandButtonNETCancel_Click);
             // 
             // label8
             // 

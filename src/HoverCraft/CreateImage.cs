@@ -72,7 +72,7 @@ namespace hoverCraft
             CreateImage_SizeChanged(sender, e);
             isLoading = false;
         }
-        private void CreateImage_NonClientMouseDown(object sender, EventArgs e)
+        private void commandButtonNETCancel_Click(object sender, EventArgs e)
         {
             Close();
 
@@ -96,13 +96,10 @@ namespace hoverCraft
             {
                 logpixelsX = (int)graphics.DpiX;
             }
-            const int logicalInchesPerTwip = (1440);
+            const int twipsPerInch = (1440);
             // This gives twips per pixel. At 96 DPI, 1440 / 96 = 15, so a 592-pixel width becomes
             // 8880 twips.
-            double conversion = ((double)logicalInchesPerTwip / logpixelsX);
-
-            const int WM_USER = 0x0400;
-            const int EM_FORMATRANGE = (WM_USER + 57); //1081 0x0439
+            double conversion = ((double)twipsPerInch / logpixelsX);
 
             FormatRange fr;
 

@@ -15,8 +15,8 @@ namespace hoverCraft
             this.textBox1 = new System.Windows.Forms.TextBox();
             this.Hintlabel = new System.Windows.Forms.Label();
             this.Typelabel = new System.Windows.Forms.Label();
-            this.CancelButton = new System.Windows.Forms.Button();
             this.OKbutton = new System.Windows.Forms.Button();
+            this.CancelButton = new System.Windows.Forms.Button();
             this.Spin_DataSet = new SpinDataSet();
             this.tblMasterProjectsBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.tblMasterProjectsTableAdapter = new hoverCraft.SpinDataSetTableAdapters.tblMasterProjectsTableAdapter();
@@ -65,26 +65,26 @@ namespace hoverCraft
             this.Typelabel.Text = "Typelabel";
             this.Typelabel.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
-            // CancelButton
-            // 
-            this.CancelButton.Location = new System.Drawing.Point(68, 123);
-            this.CancelButton.Name = "CancelButton";
-            this.CancelButton.Size = new System.Drawing.Size(67, 25);
-            this.CancelButton.TabIndex = 18;
-            this.CancelButton.Text = "OK";
-            this.CancelButton.UseVisualStyleBackColor = true;
-            this.CancelButton.Click += new System.EventHandler(this.CancelButton_Click);
-            // 
             // OKbutton
             // 
-            this.OKbutton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.OKbutton.Location = new System.Drawing.Point(164, 123);
+            this.OKbutton.Location = new System.Drawing.Point(68, 123);
             this.OKbutton.Name = "OKbutton";
             this.OKbutton.Size = new System.Drawing.Size(67, 25);
-            this.OKbutton.TabIndex = 17;
-            this.OKbutton.Text = "Cancel";
+            this.OKbutton.TabIndex = 18;
+            this.OKbutton.Text = "OK";
             this.OKbutton.UseVisualStyleBackColor = true;
             this.OKbutton.Click += new System.EventHandler(this.OKbutton_Click);
+            // 
+            // CancelButton
+            // 
+            this.CancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.CancelButton.Location = new System.Drawing.Point(164, 123);
+            this.CancelButton.Name = "CancelButton";
+            this.CancelButton.Size = new System.Drawing.Size(67, 25);
+            this.CancelButton.TabIndex = 17;
+            this.CancelButton.Text = "Cancel";
+            this.CancelButton.UseVisualStyleBackColor = true;
+            this.CancelButton.Click += new System.EventHandler(this.CancelButton_Click);
             // 
             // Spin_DataSet
             // 
@@ -113,8 +113,8 @@ namespace hoverCraft
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.ClientSize = new System.Drawing.Size(299, 158);
             this.ControlBox = false;
-            this.Controls.Add(this.CancelButton);
             this.Controls.Add(this.OKbutton);
+            this.Controls.Add(this.CancelButton);
             this.Controls.Add(this.Typelabel);
             this.Controls.Add(this.Hintlabel);
             this.Controls.Add(this.Txtlbl);

@@ -16,8 +16,8 @@ namespace hoverCraft
         public System.Windows.Forms.TextBox textBox1;
         public System.Windows.Forms.Label Hintlabel;
         public System.Windows.Forms.Label Typelabel;
-        private System.Windows.Forms.Button CancelButton;
         private System.Windows.Forms.Button OKbutton;
+        private System.Windows.Forms.Button CancelButton;
         private SpinDataSet Spin_DataSet;
         private System.Windows.Forms.BindingSource tblMasterProjectsBindingSource;
         private hoverCraft.SpinDataSetTableAdapters.tblMasterProjectsTableAdapter tblMasterProjectsTableAdapter;
@@ -36,7 +36,7 @@ namespace hoverCraft
 
             // Fits the form to the buttons. With the designer layout, 123 + 25 + 30 gives a height
             // of 178.
-            this.Height = CancelButton.Top + CancelButton.Height + 30;
+            this.Height = OKbutton.Top + OKbutton.Height + 30;
 
             // Uses the second connection string in the configuration, because the index is 1.
             System.Configuration.ConnectionStringSettings myConnectionStringSettings1 =
@@ -50,7 +50,7 @@ namespace hoverCraft
             SQLiteDataAdapter mydataadapter = new SQLiteDataAdapter(sql, conn);
             try
             {
-                // Loads every existing project so the name check in CancelButton_Click can run in
+                // Loads every existing project so the name check in OKbutton_Click can run in
                 // memory. If loading fails, an error is shown and the dialog stays open with an
                 // empty table.
                 mydataadapter.Fill(this.Spin_DataSet.tblMasterProjects);
@@ -79,7 +79,7 @@ namespace hoverCraft
             // Enter (character 13) runs the same validation as the button labelled "OK".
             if (e.KeyChar == 13)
             {
-                CancelButton_Click(sender, new EventArgs());
+                OKbutton_Click(sender, new EventArgs());
             }
         }
 
@@ -98,7 +98,7 @@ namespace hoverCraft
         /// This handler belongs to the button captioned "OK". It accepts the name only if no loaded
         /// project has the same projName.
         /// </summary>
-        void CancelButton_Click(object sender, EventArgs e)
+        void OKbutton_Click(object sender, EventArgs e)
         {
             // Sanitising happens before the duplicate check, so the comparison is against the name
             // that will actually be used. The cleaned text is also written back to the box.
@@ -123,7 +123,7 @@ namespace hoverCraft
         /// This handler belongs to the button captioned "Cancel", and it always closes the dialog
         /// with a Cancel result.
         /// </summary>
-        void OKbutton_Click(object sender, EventArgs e)
+        void CancelButton_Click(object sender, EventArgs e)
         {
 
             DialogResult = DialogResult.Cancel;
