@@ -603,14 +603,13 @@ namespace hoverCraft
             // Outside edit mode, keys are cancelled so the editor text cannot change.
             if (!IsEditing) e.Cancel = true;
             bool ctrlDown = (Control.ModifierKeys & Keys.Control) == Keys.Control;
-            // 83 is the key code of S, so Ctrl+S saves from inside the editor as it does on the
-            // form.
-            if (ctrlDown && e.KeyCode == 83)
+            // Ctrl+S saves from inside the editor as it does on the form.
+            if (ctrlDown && e.KeyCode == (int)Keys.S)
             {
                 OnSaveClick(sender, new EventArgs());
                 e.Cancel = true;
             }
-            if (e.KeyCode == 118 && IsEditing)
+            if (e.KeyCode == (int)Keys.F7 && IsEditing)
             {
                 FormattingToolbar.Items[StringLookup.StringTable.GetString(8200)].PerformClick();
             }

@@ -76,8 +76,8 @@ namespace hoverCraft
 
         void textBox1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Enter (character 13) runs the same validation as the button labelled "OK".
-            if (e.KeyChar == 13)
+            // Enter runs the same validation as the button labelled "OK".
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 OKbutton_Click(sender, new EventArgs());
             }
