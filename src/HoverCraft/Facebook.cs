@@ -9,7 +9,7 @@ namespace hoverCraft
     public partial class Facebook : Form
     {
         public string currentProjectPath;
-        public string PROJECTNAME;
+        public string projectName;
         public string title;
 
         internal System.Windows.Forms.TextBox DetailsTextBox;
@@ -26,7 +26,7 @@ namespace hoverCraft
         {
             get
             {
-                string page = currentProjectPath + "\\" + PROJECTNAME + "\\" + PROJECTNAME + ".html";
+                string page = currentProjectPath + "\\" + projectName + "\\" + projectName + ".html";
                 return new Uri("file:///" + page.Replace('\\', '/').TrimStart('/')).AbsoluteUri;
             }
         }

@@ -452,7 +452,7 @@ namespace hoverCraft
 
             Facebook fb = new Facebook();
             fb.currentProjectPath = BasePath;
-            fb.PROJECTNAME = this.projectName;
+            fb.projectName = this.projectName;
             fb.title = this.HtmlTitleTextBox.Text;
             // The dialog is modal, and it is disposed here because a form shown with ShowDialog is
             // not disposed when it closes.

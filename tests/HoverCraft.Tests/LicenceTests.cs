@@ -59,7 +59,7 @@ namespace HoverCraft.Tests
             using (Facebook share = new Facebook())
             {
                 share.currentProjectPath = "/home/me/hoverCraft";
-                share.PROJECTNAME = "Harbour";
+                share.projectName = "Harbour";
                 share.title = "Harbour tour";
                 Assert.Equal("https://www.facebook.com/sharer/sharer.php?u=file%3A%2F%2F%2Fhome%2Fme%2FhoverCraft%2FHarbour%2FHarbour.html&t=Harbour%20tour",
                     share.ShareAddress);
