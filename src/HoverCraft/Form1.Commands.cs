@@ -108,7 +108,7 @@ namespace hoverCraft
             projView.Row.EndEdit();
             // Delete only marks the row; this Update call sends the removal to the projects table.
             this.projectsAdapter.Update(projView.Row);
-            clearToolStrips(false);
+            SetProjectCommandsEnabled(false);
 
             this.Cursor = Cursors.WaitCursor;
             this.DetailsCheckBox.Checked = this.LinkCheckBox.Checked = false;

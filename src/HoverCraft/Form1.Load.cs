@@ -330,11 +330,11 @@ namespace hoverCraft
                 // the folder that the connection string names.
                 EnsureDataFiles();
 
-                System.String _SpiceDbPath = System.Environment.GetFolderPath (System.Environment.SpecialFolder.ApplicationData);
+                System.String _AppDataPath = System.Environment.GetFolderPath (System.Environment.SpecialFolder.ApplicationData);
                 {
                     // The string names the database in the user's roaming application data folder,
                     // the same place EnsureDataFiles copies it to.
-                    string _conn_string = "Data Source=" + _SpiceDbPath + "\\HS_DB.db";
+                    string _conn_string = "Data Source=" + _AppDataPath + "\\HS_DB.db";
                     SaveConnectionString (_conn_string);
 
                     PopulateProjectsMenu ();

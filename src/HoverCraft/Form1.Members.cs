@@ -95,7 +95,7 @@ namespace hoverCraft
         /// the add-hotspot and write-page buttons. Disabling also empties the projects menu, which
         /// is rebuilt from the database when it is next opened.
         /// </summary>
-        private void clearToolStrips(bool enabled)
+        private void SetProjectCommandsEnabled(bool enabled)
         {
             FormattingToolbar.Enabled = PreviewButton.Enabled = EditButton.Enabled = enabled;
             if (!enabled) ProjectsMenu.DropDownItems.Clear();

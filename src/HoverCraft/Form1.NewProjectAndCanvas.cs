@@ -331,7 +331,7 @@ namespace hoverCraft
 
             // This removes the previous project's hotspot panels so that none of them carry over
             // into the new project.
-            restartForm(false);
+            RemoveHotSpotPanels(false);
 
             string tempPath = System.IO.Path.Combine(System.Environment.ExpandEnvironmentVariables("%TEMP%"),"hoverCraft");
             // Each project gets its own folder under %TEMP%\hoverCraft, named after the project.
@@ -409,7 +409,7 @@ namespace hoverCraft
            this.Cursor = Cursors.Default;
         }
 
-        private void restartForm(bool b)
+        private void RemoveHotSpotPanels(bool b)
         {
             // The loop walks backwards because Dispose removes the control from canvas.Controls. A
             // forward loop would skip the control that follows each removed one.

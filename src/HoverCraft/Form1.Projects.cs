@@ -422,7 +422,7 @@ This tab/app will auto-close shortly.";
             dataAdapter.Dispose();
 
             // The hotspots of the project shown before are removed first, so none carry over.
-            restartForm(false);
+            RemoveHotSpotPanels(false);
             // pre-existing hotspots
             for (int x = 0; x < HotSpotTable.Rows.Count; x++)
             {
