@@ -83,8 +83,8 @@ namespace hoverCraft
                 // stored in Tag. The method then returns so the drag step below does not also run.
                 if (Form1.IsResizing)
                 {
-                    int g_YPos = (int)e.Y;
-                    int g_XPos = (int)e.X;
+                    int g_YPos = e.Y;
+                    int g_XPos = e.X;
                     Form1.PressedX = e.X;
                     Form1.PressedY = e.Y;
                     // Tag holds the handle's index. Convert.ToInt16 throws if Tag is not numeric.
@@ -95,8 +95,8 @@ namespace hoverCraft
 
                 if (Form1.IsDragging)
                 {
-                    int g_YPos = (int)e.Y;
-                    int g_XPos = (int)e.X;
+                    int g_YPos = e.Y;
+                    int g_XPos = e.X;
 
                     Form1.PressedX = e.X;
                     Form1.PressedY = e.Y;
